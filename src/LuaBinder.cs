@@ -1,0 +1,17 @@
+using LuaInterface;
+
+/// <summary>
+/// Registers every wrap in the build with a LuaState, once per state.
+/// </summary>
+public static class LuaBinder {
+    public static void Bind(LuaState L) {
+        ResInfoWrap.Register(L);
+        System_DayOfWeekWrap.Register(L);
+        System_IO_FileModeWrap.Register(L);
+        System_IO_FileSystemInfoWrap.Register(L);
+        System_Net_IPAddressWrap.Register(L);
+        UnityEngine_ForceModeWrap.Register(L);
+        UnityEngine_RuntimePlatformWrap.Register(L);
+        UnityEngine_SystemInfoWrap.Register(L);
+    }
+}

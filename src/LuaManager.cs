@@ -1,0 +1,17 @@
+using System.IO;
+using LuaInterface;
+using UnityEngine;
+
+/// <summary>
+/// The game's start: the engine wakes it, it builds the Lua state, binds every wrap and runs
+/// Lua/Main.lua.
+/// </summary>
+public class LuaManager : SingletonMonoBehaviour<LuaManager> {
+    public LuaState lua { get; private set; }
+
+    public override void Init() {
+        lua = new LuaState();
+        LuaBinder.Bind(lua);
+        lua.DoFile(Path.Combine(Application.dataPath, "Lua/Main.lua"));
+    }
+}
