@@ -271,16 +271,12 @@ return ERR, classes, wrap, beginclass
 				lua.Remove(-2);
 				return;
 			}
-			if (slot == 0)
+			if (slot != 0) lua.Pop(1);
+			else
 			{
-				lua.Pop(1);
 				slot = freeSlots.Count > 0 ? freeSlots.Pop() : objects.Count + 1;
 				if (slot > objects.Count) objects.Add(o); else objects[slot - 1] = o;
 				slots[o] = slot;
-			}
-			else
-			{
-				lua.Pop(1);
 			}
 			Marshal.WriteInt32(lua.NewUserData(4), slot);
 			PushClass(o.GetType());
