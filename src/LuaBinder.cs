@@ -5,13 +5,20 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        AppsFlyerManagerWrap.Register(L);
+        Assets_SimpleAndroidNotifications_NotificationManagerWrap.Register(L);
+        Assets_SimpleAndroidNotifications_NotificationParamsWrap.Register(L);
+        Firebase_Analytics_ParameterWrap.Register(L);
         ResInfoWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
         System_Net_IPAddressWrap.Register(L);
         UnityEngine_ForceModeWrap.Register(L);
+        UnityEngine_Purchasing_PurchaseFailureReasonWrap.Register(L);
+        UnityEngine_Purchasing_RestoreTransactionIDStateWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        YoMobManagerWrap.Register(L);
     }
 }

@@ -210,12 +210,13 @@ namespace LuaInterface
 			return (Delegate)CheckObject(L, pos, typeof(T));
 		}
 
-		/// <summary>Converts a value read from Lua to the parameter type a C# member takes.</summary>
+		/// <summary>Converts a value read from Lua to the parameter type a C# member takes (a TimeSpan from a number of seconds).</summary>
 		public static object ChangeType(object value, Type type)
 		{
 			if (value == null || type.IsInstanceOfType(value)) return value;
 			Type t = Nullable.GetUnderlyingType(type) ?? type;
 			if (t.IsEnum && value is double d) return Enum.ToObject(t, (long)d);
+			if (t == typeof(TimeSpan) && value is double seconds) return TimeSpan.FromSeconds(seconds);
 			if (t == typeof(object)) return value;
 			if (t == typeof(byte[]) && value is string s) return System.Text.Encoding.UTF8.GetBytes(s);
 			if (typeof(IConvertible).IsAssignableFrom(t) && value is IConvertible) return Convert.ChangeType(value, t);
