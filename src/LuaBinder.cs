@@ -5,7 +5,12 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        GameDataWrap.Register(L);
+        GameData_LanguageConfigWrap.Register(L);
+        GameData_LocalizationConfigWrap.Register(L);
+        LocalizationConfigWrap.Register(L);
         ResInfoWrap.Register(L);
+        SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
@@ -13,5 +18,6 @@ public static class LuaBinder {
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        YoMobConfigWrap.Register(L);
     }
 }

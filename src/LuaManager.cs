@@ -10,6 +10,11 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager> {
     public LuaState lua { get; private set; }
 
     public override void Init() {
+        // Configs no wrap can load from Lua; Main.lua loads the others.
+        ServerConfig.Load(ServerConfig.fileName);
+        CfgURLConfig.Load("Config/CfgURLConfig.xml");
+        SystemConfig.Load(SystemConfig.fileName);
+        YoMobConfig.Load(YoMobConfig.fileName);
         lua = new LuaState();
         LuaBinder.Bind(lua);
         lua.DoFile(Path.Combine(Application.dataPath, "Lua/Main.lua"));

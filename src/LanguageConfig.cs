@@ -1,0 +1,4 @@
+public class LanguageConfig : GameData<LanguageConfig>
+{
+    public static readonly string fileName = "Config/LanguageConfig.xml";
+}
