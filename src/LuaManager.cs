@@ -10,6 +10,7 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager> {
     public LuaState lua { get; private set; }
 
     public override void Init() {
+        DontDestroyOnLoad(gameObject);
         // Configs no wrap can load from Lua; Main.lua loads the others.
         ServerConfig.Load(ServerConfig.fileName);
         CfgURLConfig.Load("Config/CfgURLConfig.xml");
