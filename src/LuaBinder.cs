@@ -9,7 +9,12 @@ public static class LuaBinder {
         Assets_SimpleAndroidNotifications_NotificationManagerWrap.Register(L);
         Assets_SimpleAndroidNotifications_NotificationParamsWrap.Register(L);
         Firebase_Analytics_ParameterWrap.Register(L);
+        GameDataWrap.Register(L);
+        GameData_LanguageConfigWrap.Register(L);
+        GameData_LocalizationConfigWrap.Register(L);
+        LocalizationConfigWrap.Register(L);
         ResInfoWrap.Register(L);
+        SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
@@ -19,6 +24,7 @@ public static class LuaBinder {
         UnityEngine_Purchasing_RestoreTransactionIDStateWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        YoMobConfigWrap.Register(L);
         YoMobManagerWrap.Register(L);
     }
 }

@@ -1,3 +1,13 @@
 -- The game's entry, run by LuaManager once every wrap is bound. Each part adds the lines that
 -- set it going.
+-- Config tables (LuaManager has loaded ServerConfig, CfgURLConfig, SystemConfig and YoMobConfig).
+LocalizationConfig.Load(LocalizationConfig.fileName)
+GameData_LanguageConfig.Load("Config/LanguageConfig.xml")
 print("[Main] started on " .. UnityEngine.SystemInfo.operatingSystem)
+-- Ads, with the ids YoMobConfig gives for Android (YoMobPlatform 0): once the SDK is ready, an ad
+-- is preloaded; a reward is logged.
+Ads = { appid = YoMobConfig.GetAppID(0), reviveScene = YoMobConfig.GetReviveSceneID(0),
+    giftScene = YoMobConfig.GetGiftSceneID(0), staticScene = YoMobConfig.GetStaticSceneID(0) }
+YoMobManager.SetSDKInitFinishedCallback(function() YoMobManager.PreloadAd() end)
+YoMobManager.SetAdRewardSuccessCallback(function(sceneid) print("[Ads] reward for " .. sceneid) end)
+YoMobManager.Initialize(Ads.appid)
