@@ -5,7 +5,10 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        GameObjectPoolWrap.Register(L);
+        ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
+        ScenesManagerWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
@@ -13,5 +16,6 @@ public static class LuaBinder {
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        UIUtilWrap.Register(L);
     }
 }

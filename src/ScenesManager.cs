@@ -24,16 +24,16 @@ public class ScenesManager : SingletonMonoBehaviour<ScenesManager> {
 	}
 	/// <summary>
 	/// The load runs as a coroutine on ScriptThread.Instance. The handle is kept so a later call
-	/// can see that a load is pending.
+	/// stops the pending load there, where it runs.
 	/// </summary>
 	public void LoadSceneAsync(string sceneName, Action OnLoaded) {
 		Debug.Log("[ScenesManager]-->loadasync-->" + sceneName);
-		if (m_loadCoroutine != null) StopCoroutine(m_loadCoroutine);
+		if (m_loadCoroutine != null) ScriptThread.Instance.StopCoroutine(m_loadCoroutine);
 		m_loadCoroutine = ScriptThread.Instance.StartCoroutine(LoadSceneImp(sceneName, OnLoaded));
 	}
 	public void LoadSceneAsync(string sceneName, LuaFunction OnLoaded) {
 		Debug.Log("[ScenesManager]-->loadasync-->" + sceneName);
-		if (m_loadCoroutine != null) StopCoroutine(m_loadCoroutine);
+		if (m_loadCoroutine != null) ScriptThread.Instance.StopCoroutine(m_loadCoroutine);
 		m_loadCoroutine = ScriptThread.Instance.StartCoroutine(LoadSceneImp(sceneName, OnLoaded));
 	}
 	IEnumerator LoadSceneImp(string sceneName, Action OnLoaded) {
