@@ -5,10 +5,15 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        GameDataWrap.Register(L);
+        GameData_LanguageConfigWrap.Register(L);
+        GameData_LocalizationConfigWrap.Register(L);
         GameObjectPoolWrap.Register(L);
+        LocalizationConfigWrap.Register(L);
         ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
         ScenesManagerWrap.Register(L);
+        SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
@@ -17,5 +22,6 @@ public static class LuaBinder {
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
         UIUtilWrap.Register(L);
+        YoMobConfigWrap.Register(L);
     }
 }

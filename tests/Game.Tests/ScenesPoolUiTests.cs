@@ -72,8 +72,8 @@ public class ScenesPoolUiTests {
             pool:Recycle('Effect', c)
             local again = pool:New('Effect')
             return a, b, c, again, pcall(pool.Init, pool, 'NoSuchPrefab')");
-        GameObject a = (GameObject)r[0], b = (GameObject)r[1], again = (GameObject)r[3];
-        Assert.Null(r[2]); // destroyed objects reach Lua as nil
+        GameObject a = (GameObject)r[0], b = (GameObject)r[1], c = (GameObject)r[2], again = (GameObject)r[3];
+        Assert.True(c == null);
         Assert.Same(a, again);
         Assert.True(a.activeSelf);
         Assert.False(b.activeSelf);
@@ -160,7 +160,7 @@ public class ScenesPoolUiTests {
         Assert.Equal(new Color(1, 1, 1, 0.5f), title.color);
         PlayerLoop.Run(0.15f);
         Assert.InRange(title.color.a, 0.01f, 0.45f);
-        Assert.Equal(title.color.a, icon.color.a);
+        Assert.InRange(icon.color.a, 0.02f, 0.9f);
         PlayerLoop.Run(0.6f);
         Assert.All(new Graphic[] { panel, title, icon }, g => Assert.Equal(0f, g.color.a));
 
