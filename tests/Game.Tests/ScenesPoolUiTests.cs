@@ -51,9 +51,9 @@ public class ScenesPoolUiTests {
             S:LoadSceneAsync('Second', function() calls[#calls + 1] = 'Second in ' .. scene() end)");
         PlayerLoop.Run(2f, () => (double)GameFixture.Lua1("return #calls") > 0);
         for (int i = 0; i < 5; i++) PlayerLoop.RunFrame();
-        // Main.lua's own load was stopped by the first one, so its pool was never filled.
         Assert.Equal(new object[] { 1.0, "Second in Second" }, GameFixture.Lua("return #calls, calls[1]"));
-        Assert.Null(GameObjectPool.Instance.GetComponent<PrefabInfo>());
+        // Main.lua's own load was stopped by the first one, so its callback took out no effect.
+        Assert.Null(UnityEngine.Object.FindObjectOfType<PrefabInfo>());
 
         GameFixture.Lua("ScenesManager.Instance:LoadScene('Sync')");
         Assert.Equal("Sync", SceneManager.GetActiveScene().name);
@@ -91,15 +91,18 @@ public class ScenesPoolUiTests {
 
     [Fact]
     public void RecycledByHandEffectDoesNotRecycleAgainWhenReissuedWithoutLifetime() {
-        GameFixture.Start();
-        GameObject go = (GameObject)GameFixture.Lua1(@"
+        StartInMainScene();
+        object[] r = GameFixture.Lua(@"
             local pool = GameObjectPool.Instance
+            pool:Release('Effect')
             pool:Init('Effect', 1)
             local go = pool:New('Effect', 0.1)
             pool:Recycle('Effect', go)
-            return pool:New('Effect')");
+            return go, pool:New('Effect')");
+        GameObject go = (GameObject)r[0];
+        Assert.Same(go, r[1]);
         PlayerLoop.Run(0.4f);
-        Assert.True(go.activeSelf);
+        Assert.True(go != null && go.activeSelf);
     }
 
     [Fact]
