@@ -12,8 +12,11 @@ public static class LuaBinder {
         GameDataWrap.Register(L);
         GameData_LanguageConfigWrap.Register(L);
         GameData_LocalizationConfigWrap.Register(L);
+        GameObjectPoolWrap.Register(L);
         LocalizationConfigWrap.Register(L);
+        ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
+        ScenesManagerWrap.Register(L);
         SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
@@ -24,6 +27,7 @@ public static class LuaBinder {
         UnityEngine_Purchasing_RestoreTransactionIDStateWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        UIUtilWrap.Register(L);
         YoMobConfigWrap.Register(L);
         YoMobManagerWrap.Register(L);
     }

@@ -18,6 +18,8 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager> {
         YoMobConfig.Load(YoMobConfig.fileName);
         lua = new LuaState();
         LuaBinder.Bind(lua);
+        // The start object holds the object pool, as the first scene would.
+        gameObject.AddComponent<GameObjectPool>();
         lua.DoFile(Path.Combine(Application.dataPath, "Lua/Main.lua"));
     }
 }

@@ -4,6 +4,7 @@
 LocalizationConfig.Load(LocalizationConfig.fileName)
 GameData_LanguageConfig.Load("Config/LanguageConfig.xml")
 print("[Main] started on " .. UnityEngine.SystemInfo.operatingSystem)
+
 -- Ads, with the ids YoMobConfig gives for Android (YoMobPlatform 0): once the SDK is ready, an ad
 -- is preloaded; a reward is logged.
 Ads = { appid = YoMobConfig.GetAppID(0), reviveScene = YoMobConfig.GetReviveSceneID(0),
@@ -11,3 +12,12 @@ Ads = { appid = YoMobConfig.GetAppID(0), reviveScene = YoMobConfig.GetReviveScen
 YoMobManager.SetSDKInitFinishedCallback(function() YoMobManager.PreloadAd() end)
 YoMobManager.SetAdRewardSuccessCallback(function(sceneid) print("[Ads] reward for " .. sceneid) end)
 YoMobManager.Initialize(Ads.appid)
+
+-- The first scene; once it is in, the effect pool is filled and one effect plays for a second,
+-- then goes back to the pool by itself.
+ScenesManager.Instance:LoadSceneAsync("Main", function()
+    local pool = GameObjectPool.Instance
+    pool:Init("Effect", 3)
+    pool:New("Effect", 1)
+    print("[Main] scene Main loaded, effect pool ready")
+end)
