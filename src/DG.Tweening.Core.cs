@@ -10,17 +10,17 @@ public partial class DelegateFactory {
     /// </summary>
     public DG.Tweening.Core.DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           // The do-nothing getter is built on the first null request and kept in bjy. Every later
+           // The do-nothing getter is built on the first null request and kept in cachedDoubleGetter. Every later
            // call with a null function gets that same instance back, not a new one.
-           if (bjy == null) {
-               bjy = () =>
+           if (cachedDoubleGetter == null) {
+               cachedDoubleGetter = () =>
                {
                    // A tween reading through this default always starts from 0.0, since no script
                    // code is consulted.
                    return default(double);
                };
            }
-           return bjy ;
+           return cachedDoubleGetter ;
         }
         
         // self is passed on only when flag is true. With flag false, a non-null self is ignored.
@@ -71,14 +71,14 @@ public partial class DelegateFactory {
     /// </summary>
     public DG.Tweening.Core.DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bjz == null) {
-               // The value is cached once in bjz. It drops whatever it is given, so a tween that
+           if (cachedDoubleSetter == null) {
+               // The value is cached once in cachedDoubleSetter. It drops whatever it is given, so a tween that
                // writes through it changes nothing.
-               bjz = _val1 =>
+               cachedDoubleSetter = _val1 =>
                {
                };
            }
-           return bjz ;
+           return cachedDoubleSetter ;
         }
         
         if(!flag)
@@ -114,18 +114,18 @@ public partial class DelegateFactory {
 
     /// <summary>
     /// Getter for int. It follows the same rules as the double version, and its null default is
-    /// kept in bka.
+    /// kept in cachedIntGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bka == null) {
-               bka = () =>
+           if (cachedIntGetter == null) {
+               cachedIntGetter = () =>
                {
                    // The default reads 0.
                    return default(int);
                };
            }
-           return bka ;
+           return cachedIntGetter ;
         }
         
         if(!flag)
@@ -156,16 +156,16 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for int. A null function yields the shared no-op in bkb, which ignores every value.
+    /// Setter for int. A null function yields the shared no-op in cachedIntSetter, which ignores every value.
     /// </summary>
     public DG.Tweening.Core.DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkb == null) {
-               bkb = _val1 =>
+           if (cachedIntSetter == null) {
+               cachedIntSetter = _val1 =>
                {
                };
            }
-           return bkb ;
+           return cachedIntSetter ;
         }
         
         if(!flag)
@@ -193,19 +193,19 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for uint. The null default is kept in bkc.
+    /// Getter for uint. The null default is kept in cachedUIntGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkc == null) {
-               bkc = () =>
+           if (cachedUIntGetter == null) {
+               cachedUIntGetter = () =>
                {
                    // The default reads 0, the lowest uint, so a tween from it toward any target
                    // can only count up.
                    return default(uint);
                };
            }
-           return bkc ;
+           return cachedUIntGetter ;
         }
         
         if(!flag)
@@ -237,16 +237,16 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for uint. A null function yields the shared no-op in bkd.
+    /// Setter for uint. A null function yields the shared no-op in cachedUIntSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkd == null) {
-               bkd = _val1 =>
+           if (cachedUIntSetter == null) {
+               cachedUIntSetter = _val1 =>
                {
                };
            }
-           return bkd ;
+           return cachedUIntSetter ;
         }
         
         if(!flag)
@@ -274,17 +274,17 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for long. The null default is kept in bke and reads 0.
+    /// Getter for long. The null default is kept in cachedLongGetter and reads 0.
     /// </summary>
     public DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bke == null) {
-               bke = () =>
+           if (cachedLongGetter == null) {
+               cachedLongGetter = () =>
                {
                    return default(long);
                };
            }
-           return bke ;
+           return cachedLongGetter ;
         }
         
         if(!flag)
@@ -315,16 +315,16 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for long. A null function yields the shared no-op in bkf.
+    /// Setter for long. A null function yields the shared no-op in cachedLongSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkf == null) {
-               bkf = _val1 =>
+           if (cachedLongSetter == null) {
+               cachedLongSetter = _val1 =>
                {
                };
            }
-           return bkf ;
+           return cachedLongSetter ;
         }
         
         if(!flag)
@@ -352,17 +352,17 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for ulong. The null default is kept in bkg and reads 0.
+    /// Getter for ulong. The null default is kept in cachedULongGetter and reads 0.
     /// </summary>
     public DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkg == null) {
-               bkg = () =>
+           if (cachedULongGetter == null) {
+               cachedULongGetter = () =>
                {
                    return default(ulong);
                };
            }
-           return bkg ;
+           return cachedULongGetter ;
         }
         
         if(!flag)
@@ -393,16 +393,16 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for ulong. A null function yields the shared no-op in bkh.
+    /// Setter for ulong. A null function yields the shared no-op in cachedULongSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkh == null) {
-               bkh = _val1 =>
+           if (cachedULongSetter == null) {
+               cachedULongSetter = _val1 =>
                {
                };
            }
-           return bkh ;
+           return cachedULongSetter ;
         }
         
         if(!flag)
@@ -430,19 +430,19 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for string. The null default is kept in bki.
+    /// Getter for string. The null default is kept in cachedStringGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<string> DG_Tweening_Core_DOGetter_string(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bki == null) {
-               bki = () =>
+           if (cachedStringGetter == null) {
+               cachedStringGetter = () =>
                {
                    // The default string getter returns null, so whatever consumes the tween's
                    // start value must allow for null.
                    return default(string);
                };
            }
-           return bki ;
+           return cachedStringGetter ;
         }
         
         if(!flag)
@@ -473,17 +473,17 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for string. A null function yields the shared no-op in bkj, which drops each text
+    /// Setter for string. A null function yields the shared no-op in cachedStringSetter, which drops each text
     /// value the tween produces.
     /// </summary>
     public DG.Tweening.Core.DOSetter<string> DG_Tweening_Core_DOSetter_string(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkj == null) {
-               bkj = _val1 =>
+           if (cachedStringSetter == null) {
+               cachedStringSetter = _val1 =>
                {
                };
            }
-           return bkj ;
+           return cachedStringSetter ;
         }
         
         if(!flag)
@@ -511,18 +511,18 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for Vector2. The null default is kept in bkk.
+    /// Getter for Vector2. The null default is kept in cachedVector2Getter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Vector2> DG_Tweening_Core_DOGetter_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkk == null) {
-               bkk = () =>
+           if (cachedVector2Getter == null) {
+               cachedVector2Getter = () =>
                {
                    // The default start value is the zero vector, (0, 0).
                    return default(UnityEngine.Vector2);
                };
            }
-           return bkk ;
+           return cachedVector2Getter ;
         }
         
         if(!flag)
@@ -553,16 +553,16 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for Vector2. A null function yields the shared no-op in bkl.
+    /// Setter for Vector2. A null function yields the shared no-op in cachedVector2Setter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Vector2> DG_Tweening_Core_DOSetter_UnityEngine_Vector2(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkl == null) {
-               bkl = _val1 =>
+           if (cachedVector2Setter == null) {
+               cachedVector2Setter = _val1 =>
                {
                };
            }
-           return bkl ;
+           return cachedVector2Setter ;
         }
         
         if(!flag)
@@ -590,18 +590,18 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for Vector3. The null default is kept in bkm.
+    /// Getter for Vector3. The null default is kept in cachedVector3Getter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkm == null) {
-               bkm = () =>
+           if (cachedVector3Getter == null) {
+               cachedVector3Getter = () =>
                {
                    // The default start value is the zero vector, (0, 0, 0).
                    return default(UnityEngine.Vector3);
                };
            }
-           return bkm ;
+           return cachedVector3Getter ;
         }
         
         if(!flag)
@@ -632,16 +632,16 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Setter for Vector3. A null function yields the shared no-op in bkn.
+    /// Setter for Vector3. A null function yields the shared no-op in cachedVector3Setter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bkn == null) {
-               bkn = _val1 =>
+           if (cachedVector3Setter == null) {
+               cachedVector3Setter = _val1 =>
                {
                };
            }
-           return bkn ;
+           return cachedVector3Setter ;
         }
         
         if(!flag)
@@ -669,19 +669,19 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// Getter for Vector4. The null default is kept in bko. There is no Vector4 setter in this part
+    /// Getter for Vector4. The null default is kept in cachedVector4Getter. There is no Vector4 setter in this part
     /// of the class.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Vector4> DG_Tweening_Core_DOGetter_UnityEngine_Vector4(LuaFunction func, LuaTable self, bool flag) {
         if (func == null) {
-           if (bko == null) {
-               bko = () =>
+           if (cachedVector4Getter == null) {
+               cachedVector4Getter = () =>
                {
                    // The default start value is the zero vector, (0, 0, 0, 0).
                    return default(UnityEngine.Vector4);
                };
            }
-           return bko ;
+           return cachedVector4Getter ;
         }
         
         if(!flag)

@@ -16,17 +16,17 @@ public partial class DelegateFactory
         // the same instance.
         if (func == null)
         {
-            // bkp holds the fallback for this delegate type only. Every other type in this class
+            // cachedVector4Setter holds the fallback for this delegate type only. Every other type in this class
             // keeps its own field, so the fallbacks never mix types.
-            if (bkp == null)
+            if (cachedVector4Setter == null)
             {
-                bkp = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>((UnityEngine.Vector4 param0) =>
+                cachedVector4Setter = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>((UnityEngine.Vector4 param0) =>
                 {
                     return;
                 });
             }
 
-            result = bkp;
+            result = cachedVector4Setter;
             return result;
         }
 
@@ -82,11 +82,11 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            // bkq caches the getter fallback for this type, so it is built at most once while the
+            // cachedQuaternionGetter caches the getter fallback for this type, so it is built at most once while the
             // field stays set.
-            if (bkq == null)
+            if (cachedQuaternionGetter == null)
             {
-                bkq = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(() =>
+                cachedQuaternionGetter = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(() =>
                 {
                     // A default-constructed Quaternion has all four components zero, which is not
                     // Quaternion.identity. A tween that reads this fallback starts from that zero
@@ -95,7 +95,7 @@ public partial class DelegateFactory
                 });
             }
 
-            result = bkq;
+            result = cachedQuaternionGetter;
             return result;
         }
 
@@ -141,15 +141,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bkr == null)
+            if (cachedQuaternionSetter == null)
             {
-                bkr = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>((UnityEngine.Quaternion param0) =>
+                cachedQuaternionSetter = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>((UnityEngine.Quaternion param0) =>
                 {
                     return;
                 });
             }
 
-            result = bkr;
+            result = cachedQuaternionSetter;
             return result;
         }
 
@@ -188,9 +188,9 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bks == null)
+            if (cachedColorGetter == null)
             {
-                bks = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(() =>
+                cachedColorGetter = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(() =>
                 {
                     // new Color() is (0, 0, 0, 0), transparent black, so the fallback getter
                     // reports a fully transparent colour.
@@ -198,7 +198,7 @@ public partial class DelegateFactory
                 });
             }
 
-            result = bks;
+            result = cachedColorGetter;
             return result;
         }
 
@@ -237,15 +237,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bkt == null)
+            if (cachedColorSetter == null)
             {
-                bkt = new DG.Tweening.Core.DOSetter<UnityEngine.Color>((UnityEngine.Color param0) =>
+                cachedColorSetter = new DG.Tweening.Core.DOSetter<UnityEngine.Color>((UnityEngine.Color param0) =>
                 {
                     return;
                 });
             }
 
-            result = bkt;
+            result = cachedColorSetter;
             return result;
         }
 
@@ -283,16 +283,16 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bku == null)
+            if (cachedRectGetter == null)
             {
-                bku = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(() =>
+                cachedRectGetter = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(() =>
                 {
                     // new Rect() has x, y, width and height all zero.
                     return new UnityEngine.Rect();
                 });
             }
 
-            result = bku;
+            result = cachedRectGetter;
             return result;
         }
 
@@ -331,15 +331,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bkv == null)
+            if (cachedRectSetter == null)
             {
-                bkv = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>((UnityEngine.Rect param0) =>
+                cachedRectSetter = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>((UnityEngine.Rect param0) =>
                 {
                     return;
                 });
             }
 
-            result = bkv;
+            result = cachedRectSetter;
             return result;
         }
 
@@ -378,9 +378,9 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bkw == null)
+            if (cachedRectOffsetGetter == null)
             {
-                bkw = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(() =>
+                cachedRectOffsetGetter = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(() =>
                 {
                     // RectOffset is a class, so the fallback getter has no value to build and
                     // yields null. Anything that reads through it receives null rather than an
@@ -389,7 +389,7 @@ public partial class DelegateFactory
                 });
             }
 
-            result = bkw;
+            result = cachedRectOffsetGetter;
             return result;
         }
 
@@ -428,15 +428,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bkx == null)
+            if (cachedRectOffsetSetter == null)
             {
-                bkx = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>((UnityEngine.RectOffset param0) =>
+                cachedRectOffsetSetter = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>((UnityEngine.RectOffset param0) =>
                 {
                     return;
                 });
             }
 
-            result = bkx;
+            result = cachedRectOffsetSetter;
             return result;
         }
 
@@ -475,17 +475,17 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bky == null)
+            if (cachedCameraCallback == null)
             {
-                // The fallback is cached in bky and reused, so every caller that passes no
+                // The fallback is cached in cachedCameraCallback and reused, so every caller that passes no
                 // function gets this same instance.
-                bky = new UnityEngine.Camera.CameraCallback((UnityEngine.Camera param0) =>
+                cachedCameraCallback = new UnityEngine.Camera.CameraCallback((UnityEngine.Camera param0) =>
                 {
                     return;
                 });
             }
 
-            result = bky;
+            result = cachedCameraCallback;
             return result;
         }
 
@@ -524,15 +524,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bkz == null)
+            if (cachedReapplyDrivenProperties == null)
             {
-                bkz = new UnityEngine.RectTransform.ReapplyDrivenProperties((UnityEngine.RectTransform param0) =>
+                cachedReapplyDrivenProperties = new UnityEngine.RectTransform.ReapplyDrivenProperties((UnityEngine.RectTransform param0) =>
                 {
                     return;
                 });
             }
 
-            result = bkz;
+            result = cachedReapplyDrivenProperties;
             return result;
         }
 
@@ -571,17 +571,17 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (bla == null)
+            if (cachedUnityActionSceneLoadMode == null)
             {
                 // The no-op takes both arguments so that it matches the two-argument delegate type
                 // exactly.
-                bla = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>((UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1) =>
+                cachedUnityActionSceneLoadMode = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>((UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1) =>
                 {
                     return;
                 });
             }
 
-            result = bla;
+            result = cachedUnityActionSceneLoadMode;
             return result;
         }
 
@@ -627,15 +627,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (blb == null)
+            if (cachedUnityActionScene == null)
             {
-                blb = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>((UnityEngine.SceneManagement.Scene param0) =>
+                cachedUnityActionScene = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>((UnityEngine.SceneManagement.Scene param0) =>
                 {
                     return;
                 });
             }
 
-            result = blb;
+            result = cachedUnityActionScene;
             return result;
         }
 
@@ -674,15 +674,15 @@ public partial class DelegateFactory
 
         if (func == null)
         {
-            if (blc == null)
+            if (cachedUnityActionSceneScene == null)
             {
-                blc = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>((UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
+                cachedUnityActionSceneScene = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>((UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) =>
                 {
                     return;
                 });
             }
 
-            result = blc;
+            result = cachedUnityActionSceneScene;
             return result;
         }
 

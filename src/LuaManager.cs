@@ -10,6 +10,7 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager> {
     public LuaState lua { get; private set; }
 
     public override void Init() {
+        DelegateFactory.Init();
         lua = new LuaState();
         LuaBinder.Bind(lua);
         lua.DoFile(Path.Combine(Application.dataPath, "Lua/Main.lua"));

@@ -174,6 +174,7 @@ namespace LuaInterface
 				case null: lua.PushNil(); break;
 				case string s: lua.PushString(s); break;
 				case bool b: lua.PushBoolean(b); break;
+				case char c: lua.PushString(c.ToString()); break;
 				case double or float or decimal: lua.PushNumber(Convert.ToDouble(o)); break;
 				case ulong u: LuaDLL.tolua_pushuint64(L, u); break;
 				case Enum e: Push(L, e); break;
