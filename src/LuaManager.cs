@@ -10,6 +10,7 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager> {
     public LuaState lua { get; private set; }
 
     public override void Init() {
+        DontDestroyOnLoad(gameObject);
         DelegateFactory.Init();
         lua = new LuaState();
         LuaBinder.Bind(lua);
