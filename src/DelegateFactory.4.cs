@@ -1,3 +1,5 @@
+// DelegateFactory.2.cs names DelegateCreate (a LuaInterface type) without a using.
+global using DelegateCreate = LuaInterface.DelegateCreate;
 using System;
 using System.Collections.Generic;
 using LuaInterface;
