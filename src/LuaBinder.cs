@@ -8,8 +8,11 @@ public static class LuaBinder {
         GameDataWrap.Register(L);
         GameData_LanguageConfigWrap.Register(L);
         GameData_LocalizationConfigWrap.Register(L);
+        GameObjectPoolWrap.Register(L);
         LocalizationConfigWrap.Register(L);
+        ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
+        ScenesManagerWrap.Register(L);
         SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
@@ -18,6 +21,7 @@ public static class LuaBinder {
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        UIUtilWrap.Register(L);
         YoMobConfigWrap.Register(L);
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
 	// Base of everything the engine owns. A destroyed Object compares equal to null.
-	public class Object {
+	public partial class Object {
 		static int s_NextId;
 		readonly int m_InstanceId = ++s_NextId;
 		string m_Name = "";
