@@ -5,11 +5,18 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        NetManagerWrap.Register(L);
+        NetworkHelperWrap.Register(L);
         ResInfoWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
         System_Net_IPAddressWrap.Register(L);
+        TCP_BufferWrap.Register(L);
+        TCP_CommandWrap.Register(L);
+        TCP_HeadWrap.Register(L);
+        TCP_InfoWrap.Register(L);
+        TCPClientWorkerWrap.Register(L);
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);

@@ -14,4 +14,16 @@ public class LuaManager : SingletonMonoBehaviour<LuaManager> {
         LuaBinder.Bind(lua);
         lua.DoFile(Path.Combine(Application.dataPath, "Lua/Main.lua"));
     }
+
+    void Update() {
+        NetManager.Dispatch();
+        ThreadCommunicationEventServer.RunActions();
+    }
+
+    /// <summary>Hands a received packet to Main.lua's OnSocketMsg(netManager, buffer).</summary>
+    public static void DispatchSocketMsg(NetManager netManager, TCP_Buffer buffer) {
+        using (LuaFunction onSocketMsg = Instance.lua.GetFunction("OnSocketMsg")) {
+            onSocketMsg.Call(netManager, buffer);
+        }
+    }
 }

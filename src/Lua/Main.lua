@@ -1,3 +1,33 @@
 -- The game's entry, run by LuaManager once every wrap is bound. Each part adds the lines that
 -- set it going.
 print("[Main] started on " .. UnityEngine.SystemInfo.operatingSystem)
+
+-- Game server: Net.Connect(ip, port) connects; once connected the heartbeat (ping every 3 s,
+-- server time, ping window) starts. Replies reach OnSocketMsg; the disconnect notice and the
+-- heartbeat time-out are printed.
+Net = {}
+
+function Net.Connect(ip, port)
+    local mgr = NetManager.Create()
+    Net.manager = mgr
+    mgr:SetHeartBeatTimeOutAction(Net.OnHeartBeatTimeOut)
+    mgr:AsyncConnect(ip, port, function(ok)
+        print("[Net] connect " .. ip .. ":" .. port .. (ok and " ok" or " failed"))
+        if ok then NetworkHelper.Instance:StartSendPingTimer(mgr) end
+    end, Net.OnDisconnected)
+end
+
+function Net.OnDisconnected()
+    print("[Net] disconnected")
+    NetworkHelper.Instance:CloseTimer()
+end
+
+function Net.OnHeartBeatTimeOut(showReconnectDialog)
+    print("[Net] heartbeat time-out, reconnect dialog: " .. tostring(showReconnectDialog))
+end
+
+-- Every packet from the server but the ping replies.
+function OnSocketMsg(mgr, buffer)
+    local cmd = buffer.Head.CommandInfo
+    print(string.format("[Net] msg %d/%d: %s", cmd.main_id, cmd.sub_id, buffer.cbBuffer))
+end

@@ -1,0 +1,20 @@
+// The server stand-ins as a console program on 127.0.0.1, running until stopped.
+// Usage: dotnet run --project stubs/GameServer -- [port] [--no-ping]
+//   port       the game server's port (default 9101)
+//   --no-ping  leave pings unanswered (to see the heartbeat time-out)
+using System;
+using System.Linq;
+using System.Threading;
+
+static class Program {
+    static void Main(string[] args) {
+        string portArg = args.FirstOrDefault(a => !a.StartsWith("--"));
+        int port = portArg == null ? 9101 : int.Parse(portArg);
+        bool answerPings = !args.Contains("--no-ping");
+
+        GameServer game = GameServer.Start(port, answerPings);
+        Console.WriteLine("Game server on 127.0.0.1:" + game.Port + (answerPings ? "" : " (not answering pings)"));
+
+        Thread.Sleep(Timeout.Infinite);
+    }
+}
