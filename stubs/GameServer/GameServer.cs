@@ -84,7 +84,8 @@ public class GameServer {
         }
     }
 
-    private static byte[] Frame(TCP_Head head, byte[] body) {
+    // A packet as NetManager.Send makes it: head (wPacketSize = head + body), body, encrypted.
+    public static byte[] Frame(TCP_Head head, byte[] body) {
         head.TCPInfo.wPacketSize = (ushort)(TCP_Head.Size + body.Length);
         byte[] bytes = new byte[head.TCPInfo.wPacketSize];
         head.Pack().CopyTo(bytes, 0);
