@@ -1,5 +1,8 @@
 -- The game's entry, run by LuaManager once every wrap is bound. Each part adds the lines that
 -- set it going.
+-- Config tables (LuaManager has loaded ServerConfig, CfgURLConfig, SystemConfig and YoMobConfig).
+LocalizationConfig.Load(LocalizationConfig.fileName)
+GameData_LanguageConfig.Load("Config/LanguageConfig.xml")
 print("[Main] started on " .. UnityEngine.SystemInfo.operatingSystem)
 
 -- Game server: Net.Connect(ip, port) connects; once connected the heartbeat (ping every 3 s,
