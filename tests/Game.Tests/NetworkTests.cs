@@ -71,8 +71,8 @@ public class NetworkTests : IDisposable {
         TimeManager.Instance.SetTimeFromServer(0);
         StartServerAndConnect();
         // The timer's first ping goes 1 s after the connection, then one every 3 s.
-        Text pingText = SingletonGameObject<UIWindowPing>.Instance.GetComponent<Text>();
-        Assert.True(PlayerLoop.Run(3, () => pingText.text != null));
+        Text pingText = null;
+        Assert.True(PlayerLoop.Run(3, () => (pingText = SingletonGameObject<UIWindowPing>.Instance.GetComponent<Text>()).text != null));
 
         Assert.Matches(@"^\d+ms$", pingText.text);
         Assert.InRange(long.Parse(pingText.text.TrimEnd('m', 's')), 0, 500); // the client time came back
