@@ -2,7 +2,7 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Exposes NetworkHelper to Lua: the shared Instance (made on first use, after which the engine
+/// Exposes NetworkHelper to Lua: the shared Instance (LuaManager adds it at the start; the engine
 /// drives its Update and OnApplicationPause), StartSendPingTimer and CloseTimer.
 /// </summary>
 public class NetworkHelperWrap
