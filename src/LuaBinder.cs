@@ -10,6 +10,8 @@ public static class LuaBinder {
         GameData_LocalizationConfigWrap.Register(L);
         GameObjectPoolWrap.Register(L);
         LocalizationConfigWrap.Register(L);
+        NetManagerWrap.Register(L);
+        NetworkHelperWrap.Register(L);
         ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
         ScenesManagerWrap.Register(L);
@@ -18,6 +20,11 @@ public static class LuaBinder {
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
         System_Net_IPAddressWrap.Register(L);
+        TCP_BufferWrap.Register(L);
+        TCP_CommandWrap.Register(L);
+        TCP_HeadWrap.Register(L);
+        TCP_InfoWrap.Register(L);
+        TCPClientWorkerWrap.Register(L);
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
