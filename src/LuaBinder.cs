@@ -5,6 +5,7 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        LocalDataWrap.Register(L);
         ResInfoWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
@@ -13,5 +14,7 @@ public static class LuaBinder {
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        VersionInfo2Wrap.Register(L);
+        ZIPToolWrap.Register(L);
     }
 }

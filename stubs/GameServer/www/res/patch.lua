@@ -1,0 +1,1 @@
+print("[patch] main patch loaded")
