@@ -38,10 +38,9 @@ public class ServerURLManager {
     }
 
     static void Fetch<T>(string url, Func<Task<T>> get, Action<T> callback) where T : class {
-        Task.Run(get).ContinueWith(task => {
+        Task.Run(get).ContinueWith(task => ThreadCommunicationEventServer.DoAction(() => {
             if (task.IsFaulted) Debug.LogError("ServerURLManager: " + url + ": " + task.Exception.GetBaseException().Message);
-            T result = task.IsFaulted ? null : task.Result;
-            ThreadCommunicationEventServer.DoAction(() => callback(result));
-        });
+            callback(task.IsFaulted ? null : task.Result);
+        }));
     }
 }

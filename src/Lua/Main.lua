@@ -1,3 +1,20 @@
 -- The game's entry, run by LuaManager once every wrap is bound. Each part adds the lines that
 -- set it going.
 print("[Main] started on " .. UnityEngine.SystemInfo.operatingSystem)
+
+-- Version update (resources whose MD5 changed), then connect to the first server of the server list.
+local function ConnectToFirstServer()
+    ServerURLManager.GetSeverListData(function(text)
+        local ip, port = string.match(text or "", "([^%s:]+):(%d+)")
+        if ip and Net then Net.Connect(ip, tonumber(port)) end
+    end)
+end
+local versionManager = VersionManager2.Instance
+versionManager:CheckInstallationPackageVersionWithLocal()
+versionManager:CheckLocalVersionInfoWithServer(function(needUpdate)
+    if not needUpdate then return ConnectToFirstServer() end
+    versionManager:UpdateGame(function(ok)
+        print("[Main] update " .. (ok and "done" or "failed"))
+        ConnectToFirstServer()
+    end)
+end)
