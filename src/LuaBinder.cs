@@ -5,8 +5,13 @@ using LuaInterface;
 /// </summary>
 public static class LuaBinder {
     public static void Bind(LuaState L) {
+        GameDataWrap.Register(L);
+        GameData_LanguageConfigWrap.Register(L);
+        GameData_LocalizationConfigWrap.Register(L);
         LocalDataWrap.Register(L);
+        LocalizationConfigWrap.Register(L);
         ResInfoWrap.Register(L);
+        SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
         System_IO_FileSystemInfoWrap.Register(L);
@@ -15,6 +20,7 @@ public static class LuaBinder {
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
         VersionInfo2Wrap.Register(L);
+        YoMobConfigWrap.Register(L);
         ZIPToolWrap.Register(L);
     }
 }

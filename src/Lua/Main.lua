@@ -1,5 +1,8 @@
 -- The game's entry, run by LuaManager once every wrap is bound. Each part adds the lines that
 -- set it going.
+-- Config tables (LuaManager has loaded ServerConfig, CfgURLConfig, SystemConfig and YoMobConfig).
+LocalizationConfig.Load(LocalizationConfig.fileName)
+GameData_LanguageConfig.Load("Config/LanguageConfig.xml")
 print("[Main] started on " .. UnityEngine.SystemInfo.operatingSystem)
 
 -- Version update (resources whose MD5 changed), then connect to the first server of the server list.
