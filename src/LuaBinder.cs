@@ -8,9 +8,12 @@ public static class LuaBinder {
         GameDataWrap.Register(L);
         GameData_LanguageConfigWrap.Register(L);
         GameData_LocalizationConfigWrap.Register(L);
+        GameObjectPoolWrap.Register(L);
         LocalDataWrap.Register(L);
         LocalizationConfigWrap.Register(L);
+        ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
+        ScenesManagerWrap.Register(L);
         SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
@@ -19,6 +22,7 @@ public static class LuaBinder {
         UnityEngine_ForceModeWrap.Register(L);
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
+        UIUtilWrap.Register(L);
         VersionInfo2Wrap.Register(L);
         YoMobConfigWrap.Register(L);
         ZIPToolWrap.Register(L);

@@ -21,3 +21,12 @@ versionManager:CheckLocalVersionInfoWithServer(function(needUpdate)
         ConnectToFirstServer()
     end)
 end)
+
+-- The first scene; once it is in, the effect pool is filled and one effect plays for a second,
+-- then goes back to the pool by itself.
+ScenesManager.Instance:LoadSceneAsync("Main", function()
+    local pool = GameObjectPool.Instance
+    pool:Init("Effect", 3)
+    pool:New("Effect", 1)
+    print("[Main] scene Main loaded, effect pool ready")
+end)
