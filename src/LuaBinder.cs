@@ -9,12 +9,15 @@ public static class LuaBinder {
         GameData_LanguageConfigWrap.Register(L);
         GameData_LocalizationConfigWrap.Register(L);
         GameObjectPoolWrap.Register(L);
+        LocalDataWrap.Register(L);
         LocalizationConfigWrap.Register(L);
         NetManagerWrap.Register(L);
         NetworkHelperWrap.Register(L);
         ReflectionToolWrap.Register(L);
         ResInfoWrap.Register(L);
         ScenesManagerWrap.Register(L);
+        ServerURLManagerWrap.Register(L);
+        Singleton_VersionManager2Wrap.Register(L);
         SystemConfigWrap.Register(L);
         System_DayOfWeekWrap.Register(L);
         System_IO_FileModeWrap.Register(L);
@@ -29,6 +32,9 @@ public static class LuaBinder {
         UnityEngine_RuntimePlatformWrap.Register(L);
         UnityEngine_SystemInfoWrap.Register(L);
         UIUtilWrap.Register(L);
+        VersionInfo2Wrap.Register(L);
+        VersionManager2Wrap.Register(L);
         YoMobConfigWrap.Register(L);
+        ZIPToolWrap.Register(L);
     }
 }
