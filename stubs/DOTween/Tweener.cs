@@ -1,8 +1,8 @@
 // Stand-in for DOTween: DOTween.To for float and Color values, eased linearly and advanced each frame
-// by the engine stand-in's frame loop. The getter and setter are Func/Action until DOGetter/DOSetter
-// (issue 3's DOTween.cs) are on main.
+// by the engine stand-in's frame loop.
 using System;
 using System.Collections.Generic;
+using DG.Tweening.Core;
 using UnityEngine;
 
 namespace DG.Tweening {
@@ -27,12 +27,12 @@ namespace DG.Tweening {
 
 	public static class DOTween {
 		// The start value is read when the tween is made.
-		public static Tweener To(Func<float> getter, Action<float> setter, float endValue, float duration) {
+		public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration) {
 			float from = getter();
 			return Add(new Tweener(duration, t => setter(from + (endValue - from) * t)));
 		}
 
-		public static Tweener To(Func<Color> getter, Action<Color> setter, Color endValue, float duration) {
+		public static Tweener To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration) {
 			Color from = getter();
 			return Add(new Tweener(duration, t => setter(new Color(from.r + (endValue.r - from.r) * t, from.g + (endValue.g - from.g) * t,
 				from.b + (endValue.b - from.b) * t, from.a + (endValue.a - from.a) * t))));
