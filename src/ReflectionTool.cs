@@ -152,16 +152,14 @@ public class ReflectionTool {
     static bool TryConvert(object value, Type type, out object result) {
         try {
             result = Convert(value, type);
-            return result != null || !type.IsValueType;
         } catch (Exception) {
             result = null;
-            return false;
         }
+        return result == null ? !type.IsValueType : type.IsInstanceOfType(result);
     }
 
+    // Lua values to the member's type, as the binding converts them.
     static object Convert(object value, Type type) {
-        if (value == null || type.IsInstanceOfType(value)) return value;
-        if (type.IsEnum) return Enum.ToObject(type, System.Convert.ToInt64(value));
-        return System.Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type);
+        return LuaInterface.ToLua.ChangeType(value, type);
     }
 }
