@@ -50,7 +50,6 @@ namespace UnityEngine {
 			}
 		}
 
-		public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
 		public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
 		public static bool isPlaying => true;
 
@@ -90,7 +89,6 @@ namespace UnityEngine {
 	public static class Mathf {
 		public const float PI = (float)Math.PI;
 		public const float Deg2Rad = PI / 180f;
-		public const float Rad2Deg = 180f / PI;
 
 		public static float Sin(float f) => (float)Math.Sin(f);
 		public static float Cos(float f) => (float)Math.Cos(f);

@@ -63,7 +63,6 @@ namespace UnityEngine {
 			PlayerLoop.AddInvoke(this, m, Time.time + time);
 		}
 
-		public void CancelInvoke() => PlayerLoop.CancelInvokes(this);
 
 		// Runs the routine to its first yield now; the rest runs in later frames.
 		public Coroutine StartCoroutine(IEnumerator routine) {

@@ -16,7 +16,6 @@ namespace UnityEngine {
 			set => m_Name = value ?? "";
 		}
 
-		public int GetInstanceID() => m_InstanceId;
 
 		static bool IsNull(Object o) => o is null || o.m_Destroyed;
 
@@ -88,7 +87,6 @@ namespace UnityEngine {
 
 	public class Behaviour : Component {
 		public bool enabled { get; set; } = true;
-		public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
 	}
 
 	public sealed class GameObject : Object {
