@@ -109,16 +109,18 @@ public class ScenesPoolUiTests {
     public void HaloParticlesStayOnTheRingAndMoveEachFrame() {
         StartInMainScene();
         UnityEngine.Random.InitState(7);
-        GameObject go = new GameObject("Halo");
-        ParticleSystem ps = go.AddComponent<ParticleSystem>();
-        ParticleSystem.MainModule main = ps.main;
-        main.maxParticles = 200;
-        go.AddComponent<ParticleHalo>();
+        // The pooled effects come from the prefab file: each has a halo and particles of its own.
+        ParticleSystem ps = GameObjectPool.Instance.New("Effect").GetComponent<ParticleSystem>();
+        ParticleSystem other = GameObjectPool.Instance.New("Effect").GetComponent<ParticleSystem>();
+        Assert.NotNull(ps.GetComponent<ParticleHalo>());
+        int count = ps.main.maxParticles;
         ParticleSystem.Particle[] last = null;
         for (int frame = 0; frame < 5; frame++) {
             PlayerLoop.RunFrame();
-            ParticleSystem.Particle[] now = new ParticleSystem.Particle[200];
-            Assert.Equal(200, ps.GetParticles(now));
+            ParticleSystem.Particle[] now = new ParticleSystem.Particle[count], beside = new ParticleSystem.Particle[count];
+            Assert.Equal(count, ps.GetParticles(now));
+            other.GetParticles(beside);
+            Assert.NotEqual(beside[0].position.x, now[0].position.x);
             for (int i = 0; i < now.Length; i++) {
                 Vector3 p = now[i].position;
                 double r = Math.Sqrt(p.x * p.x + p.y * p.y);
@@ -128,6 +130,12 @@ public class ScenesPoolUiTests {
             }
             last = now;
         }
+        // Taken back by the pool, the effect's halo stops.
+        GameObjectPool.Instance.Recycle("Effect", ps.gameObject);
+        PlayerLoop.RunFrame();
+        ParticleSystem.Particle[] after = new ParticleSystem.Particle[count];
+        ps.GetParticles(after);
+        Assert.Equal(last[0].position, after[0].position);
     }
 
     [Fact]
