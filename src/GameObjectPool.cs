@@ -74,7 +74,7 @@ public class GameObjectPool : MonoBehaviour {
 			return;
 		}
 		// Names never passed to Init have no pool, so their objects are destroyed.
-		if (!m_objectDict.ContainsKey(name) || m_freeObjectCount[name] > m_maxSize[name]) {
+		if (!m_objectDict.ContainsKey(name) || m_freeObjectCount[name] >= m_maxSize[name]) {
 			Destroy (go);
 		} else {
             go.SetActive (false);

@@ -36,8 +36,9 @@ public class NetManager
         m_TCPClientWorker.OnNetworkDisconnected = onDisconnect;
         Action<bool> onConnect = (bool result) => { ThreadCommunicationEventServer.DoAction(connectedAction, result); };
         m_TCPClientWorker.AsyncConnect(ip, port, onConnect);
-        // Dispatch polls only managers in this list. Disconnect and CloseAll remove them.
-        m_ListNetManager.Add(this);
+        // Dispatch polls only managers in this list, each once, so a reconnect does not list it
+        // again. Disconnect and CloseAll remove them.
+        if (!m_ListNetManager.Contains(this)) m_ListNetManager.Add(this);
     }
 
     public void Send(byte[] bytes)

@@ -73,19 +73,20 @@ public class ScenesPoolUiTests {
             local again = pool:New('Effect')
             return a, b, c, again, pcall(pool.Init, pool, 'NoSuchPrefab')");
         GameObject a = (GameObject)r[0], b = (GameObject)r[1], c = (GameObject)r[2], again = (GameObject)r[3];
-        Assert.True(c == null);
+        // With one object free the pool is full, so b and c are destroyed.
+        Assert.True(b == null && c == null);
         Assert.Same(a, again);
         Assert.True(a.activeSelf);
-        Assert.False(b.activeSelf);
         Assert.Equal(false, r[4]);
 
+        GameObjectPool.Instance.Recycle("Effect", a);
+        Assert.False(a.activeSelf);
         r = GameFixture.Lua(@"
             local pool = GameObjectPool.Instance
             pool:Release('Effect')
             local ok = pcall(pool.New, pool, 'Effect')
             return ok");
-        Assert.True(b == null);
-        Assert.True(a != null);
+        Assert.True(a == null);
         Assert.Equal(false, r[0]);
     }
 
