@@ -1,4 +1,4 @@
-// DelegateFactory.2.cs names DelegateCreate (a LuaInterface type) without a using.
+// DelegateFactory.Register.cs names DelegateCreate (a LuaInterface type) without a using.
 global using DelegateCreate = LuaInterface.DelegateCreate;
 using System;
 using System.Collections.Generic;
