@@ -9,8 +9,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Vector4> DG_Tweening_Core_DOSetter_UnityEngine_Vector4(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOSetter<UnityEngine.Vector4> result;
-
         // With no function, self and flag are ignored and one cached no-op is returned. It is
         // created on first use and then shared by every such caller, so all of these results are
         // the same instance.
@@ -26,8 +24,7 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedVector4Setter;
-            return result;
+            return cachedVector4Setter;
         }
 
         // flag picks the calling form. With false, only the function is bound and self is not
@@ -39,19 +36,19 @@ public partial class DelegateFactory
             // function therefore give delegates with different targets, which Delegate.Equals
             // treats as unequal. A delegate made afresh cannot remove one that was added to an
             // event earlier.
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event obj = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.Vector4> result2 = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>(obj.Call);
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector4> d = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>(target.Call);
             // Method is only known once the delegate exists, so the wrapper is given it
             // afterwards. Here it refers to Call; in the other branch it refers to CallWithSelf.
-            obj.method = result2.Method;
-            return result2;
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Vector4> result3 = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Vector4> d = new DG.Tweening.Core.DOSetter<UnityEngine.Vector4>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -78,8 +75,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> result;
-
         if (func == null)
         {
             // cachedQuaternionGetter caches the getter fallback for this type, so it is built at most once while the
@@ -95,26 +90,25 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedQuaternionGetter;
-            return result;
+            return cachedQuaternionGetter;
         }
 
         // The wrapper built here holds only func; self is left out even when one was supplied.
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event obj = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> result2 = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> d = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
             // self is handed to the wrapper together with func. Keeping the table paired with the
             // function is what lets CallWithSelf pass it on.
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> result3 = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> d = new DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -137,8 +131,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result;
-
         if (func == null)
         {
             if (cachedQuaternionSetter == null)
@@ -149,23 +141,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedQuaternionSetter;
-            return result;
+            return cachedQuaternionSetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event obj = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result2 = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> d = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> result3 = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> d = new DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -184,8 +175,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Color> DG_Tweening_Core_DOGetter_UnityEngine_Color(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOGetter<UnityEngine.Color> result;
-
         if (func == null)
         {
             if (cachedColorGetter == null)
@@ -198,23 +187,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedColorGetter;
-            return result;
+            return cachedColorGetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event obj = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.Color> result2 = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Color> d = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.Color> result3 = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOGetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Color> d = new DG.Tweening.Core.DOGetter<UnityEngine.Color>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -233,8 +221,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Color> DG_Tweening_Core_DOSetter_UnityEngine_Color(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOSetter<UnityEngine.Color> result;
-
         if (func == null)
         {
             if (cachedColorSetter == null)
@@ -245,23 +231,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedColorSetter;
-            return result;
+            return cachedColorSetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event obj = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.Color> result2 = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Color> d = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Color> result3 = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOSetter_UnityEngine_Color_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Color> d = new DG.Tweening.Core.DOSetter<UnityEngine.Color>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -279,8 +264,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOGetter<UnityEngine.Rect> result;
-
         if (func == null)
         {
             if (cachedRectGetter == null)
@@ -292,23 +275,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedRectGetter;
-            return result;
+            return cachedRectGetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event obj = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.Rect> result2 = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.Rect> d = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.Rect> result3 = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.Rect> d = new DG.Tweening.Core.DOGetter<UnityEngine.Rect>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -327,8 +309,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Rect> DG_Tweening_Core_DOSetter_UnityEngine_Rect(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOSetter<UnityEngine.Rect> result;
-
         if (func == null)
         {
             if (cachedRectSetter == null)
@@ -339,23 +319,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedRectSetter;
-            return result;
+            return cachedRectSetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event obj = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.Rect> result2 = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.Rect> d = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.Rect> result3 = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.Rect> d = new DG.Tweening.Core.DOSetter<UnityEngine.Rect>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -374,8 +353,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result;
-
         if (func == null)
         {
             if (cachedRectOffsetGetter == null)
@@ -389,23 +366,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedRectOffsetGetter;
-            return result;
+            return cachedRectOffsetGetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event obj = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func);
-            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result2 = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func);
+            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> d = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func, self);
-            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> result3 = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(func, self);
+            DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> d = new DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -424,8 +400,6 @@ public partial class DelegateFactory
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result;
-
         if (func == null)
         {
             if (cachedRectOffsetSetter == null)
@@ -436,23 +410,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedRectOffsetSetter;
-            return result;
+            return cachedRectOffsetSetter;
         }
 
         if (flag == false)
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event obj = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func);
-            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result2 = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func);
+            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> d = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event obj2 = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func, self);
-            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> result3 = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func, self);
+            DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> d = new DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -471,8 +444,6 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        UnityEngine.Camera.CameraCallback result;
-
         if (func == null)
         {
             if (cachedCameraCallback == null)
@@ -485,23 +456,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedCameraCallback;
-            return result;
+            return cachedCameraCallback;
         }
 
         if (flag == false)
         {
-            DelegateFactory.UnityEngine_Camera_CameraCallback_Event obj = new DelegateFactory.UnityEngine_Camera_CameraCallback_Event(func);
-            UnityEngine.Camera.CameraCallback result2 = new UnityEngine.Camera.CameraCallback(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            UnityEngine_Camera_CameraCallback_Event target = new UnityEngine_Camera_CameraCallback_Event(func);
+            UnityEngine.Camera.CameraCallback d = new UnityEngine.Camera.CameraCallback(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.UnityEngine_Camera_CameraCallback_Event obj2 = new DelegateFactory.UnityEngine_Camera_CameraCallback_Event(func, self);
-            UnityEngine.Camera.CameraCallback result3 = new UnityEngine.Camera.CameraCallback(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            UnityEngine_Camera_CameraCallback_Event target = new UnityEngine_Camera_CameraCallback_Event(func, self);
+            UnityEngine.Camera.CameraCallback d = new UnityEngine.Camera.CameraCallback(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -520,8 +490,6 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.RectTransform.ReapplyDrivenProperties UnityEngine_RectTransform_ReapplyDrivenProperties(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        UnityEngine.RectTransform.ReapplyDrivenProperties result;
-
         if (func == null)
         {
             if (cachedReapplyDrivenProperties == null)
@@ -532,23 +500,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedReapplyDrivenProperties;
-            return result;
+            return cachedReapplyDrivenProperties;
         }
 
         if (flag == false)
         {
-            DelegateFactory.UnityEngine_RectTransform_ReapplyDrivenProperties_Event obj = new DelegateFactory.UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func);
-            UnityEngine.RectTransform.ReapplyDrivenProperties result2 = new UnityEngine.RectTransform.ReapplyDrivenProperties(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            UnityEngine_RectTransform_ReapplyDrivenProperties_Event target = new UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func);
+            UnityEngine.RectTransform.ReapplyDrivenProperties d = new UnityEngine.RectTransform.ReapplyDrivenProperties(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.UnityEngine_RectTransform_ReapplyDrivenProperties_Event obj2 = new DelegateFactory.UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func, self);
-            UnityEngine.RectTransform.ReapplyDrivenProperties result3 = new UnityEngine.RectTransform.ReapplyDrivenProperties(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            UnityEngine_RectTransform_ReapplyDrivenProperties_Event target = new UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func, self);
+            UnityEngine.RectTransform.ReapplyDrivenProperties d = new UnityEngine.RectTransform.ReapplyDrivenProperties(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -567,8 +534,6 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> result;
-
         if (func == null)
         {
             if (cachedUnityActionSceneLoadMode == null)
@@ -581,23 +546,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedUnityActionSceneLoadMode;
-            return result;
+            return cachedUnityActionSceneLoadMode;
         }
 
         if (flag == false)
         {
-            DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event obj = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(func);
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> result2 = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event target = new UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(func);
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> d = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event obj2 = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(func, self);
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> result3 = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event target = new UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(func, self);
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> d = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -623,8 +587,6 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> result;
-
         if (func == null)
         {
             if (cachedUnityActionScene == null)
@@ -635,23 +597,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedUnityActionScene;
-            return result;
+            return cachedUnityActionScene;
         }
 
         if (flag == false)
         {
-            DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event obj = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(func);
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> result2 = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event target = new UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(func);
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> d = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event obj2 = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(func, self);
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> result3 = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event target = new UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(func, self);
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> d = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
@@ -670,8 +631,6 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> result;
-
         if (func == null)
         {
             if (cachedUnityActionSceneScene == null)
@@ -682,23 +641,22 @@ public partial class DelegateFactory
                 });
             }
 
-            result = cachedUnityActionSceneScene;
-            return result;
+            return cachedUnityActionSceneScene;
         }
 
         if (flag == false)
         {
-            DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event obj = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(func);
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> result2 = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>(obj.Call);
-            obj.method = result2.Method;
-            return result2;
+            UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event target = new UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(func);
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> d = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>(target.Call);
+            target.method = d.Method;
+            return d;
         }
         else
         {
-            DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event obj2 = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(func, self);
-            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> result3 = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>(obj2.CallWithSelf);
-            obj2.method = result3.Method;
-            return result3;
+            UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event target = new UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(func, self);
+            UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> d = new UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>(target.CallWithSelf);
+            target.method = d.Method;
+            return d;
         }
     }
 
