@@ -39,99 +39,73 @@ public class ServerURLManagerWrap
 		// Registered with object as the base type, so Lua sees no inherited members beyond those
 		// of object.
 		L.BeginClass(typeof (ServerURLManager), typeof (object), null);
-		LuaInterface.LuaState getUrlState = L;
-		string getUrlName = "GetURL";
-		if ((ServerURLManagerWrap.getUrlFunction == null))
+		if (getUrlFunction == null)
 		{
-			ServerURLManagerWrap.getUrlFunction = ServerURLManagerWrap.GetURL;
+			getUrlFunction = GetURL;
 		}
-		getUrlState.RegFunction(getUrlName, ServerURLManagerWrap.getUrlFunction);
-		LuaInterface.LuaState getUrlPageContentState = L;
-		string getUrlPageContentName = "GetURLPageContent";
-		if ((ServerURLManagerWrap.getUrlPageContentFunction == null))
+		L.RegFunction("GetURL", getUrlFunction);
+		if (getUrlPageContentFunction == null)
 		{
-			ServerURLManagerWrap.getUrlPageContentFunction = ServerURLManagerWrap.GetURLPageContent;
+			getUrlPageContentFunction = GetURLPageContent;
 		}
-		getUrlPageContentState.RegFunction(getUrlPageContentName, ServerURLManagerWrap.getUrlPageContentFunction);
-		LuaInterface.LuaState getNoticeDataState = L;
-		string getNoticeDataName = "GetNoticeData";
-		if ((ServerURLManagerWrap.getNoticeDataFunction == null))
+		L.RegFunction("GetURLPageContent", getUrlPageContentFunction);
+		if (getNoticeDataFunction == null)
 		{
-			ServerURLManagerWrap.getNoticeDataFunction = ServerURLManagerWrap.GetNoticeData;
+			getNoticeDataFunction = GetNoticeData;
 		}
-		getNoticeDataState.RegFunction(getNoticeDataName, ServerURLManagerWrap.getNoticeDataFunction);
-		LuaInterface.LuaState getPaoMaDengDataState = L;
-		string getPaoMaDengDataName = "GetPaoMaDengData";
-		if ((ServerURLManagerWrap.getPaoMaDengDataFunction == null))
+		L.RegFunction("GetNoticeData", getNoticeDataFunction);
+		if (getPaoMaDengDataFunction == null)
 		{
-			ServerURLManagerWrap.getPaoMaDengDataFunction = ServerURLManagerWrap.GetPaoMaDengData;
+			getPaoMaDengDataFunction = GetPaoMaDengData;
 		}
-		getPaoMaDengDataState.RegFunction(getPaoMaDengDataName, ServerURLManagerWrap.getPaoMaDengDataFunction);
-		LuaInterface.LuaState getContactDataState = L;
-		string getContactDataName = "GetContactData";
-		if ((ServerURLManagerWrap.getContactDataFunction == null))
+		L.RegFunction("GetPaoMaDengData", getPaoMaDengDataFunction);
+		if (getContactDataFunction == null)
 		{
-			ServerURLManagerWrap.getContactDataFunction = ServerURLManagerWrap.GetContactData;
+			getContactDataFunction = GetContactData;
 		}
-		getContactDataState.RegFunction(getContactDataName, ServerURLManagerWrap.getContactDataFunction);
-		LuaInterface.LuaState getHelpDataState = L;
-		string getHelpDataName = "GetHelpData";
-		if ((ServerURLManagerWrap.getHelpDataFunction == null))
+		L.RegFunction("GetContactData", getContactDataFunction);
+		if (getHelpDataFunction == null)
 		{
-			ServerURLManagerWrap.getHelpDataFunction = ServerURLManagerWrap.GetHelpData;
+			getHelpDataFunction = GetHelpData;
 		}
-		getHelpDataState.RegFunction(getHelpDataName, ServerURLManagerWrap.getHelpDataFunction);
-		LuaInterface.LuaState getSeverListDataState = L;
-		string getSeverListDataName = "GetSeverListData";
-		if ((ServerURLManagerWrap.getSeverListDataFunction == null))
+		L.RegFunction("GetHelpData", getHelpDataFunction);
+		if (getSeverListDataFunction == null)
 		{
-			ServerURLManagerWrap.getSeverListDataFunction = ServerURLManagerWrap.GetSeverListData;
+			getSeverListDataFunction = GetSeverListData;
 		}
-		getSeverListDataState.RegFunction(getSeverListDataName, ServerURLManagerWrap.getSeverListDataFunction);
-		LuaInterface.LuaState getVersionDataState = L;
-		string getVersionDataName = "GetVersionData";
-		if ((ServerURLManagerWrap.getVersionDataFunction == null))
+		L.RegFunction("GetSeverListData", getSeverListDataFunction);
+		if (getVersionDataFunction == null)
 		{
-			ServerURLManagerWrap.getVersionDataFunction = ServerURLManagerWrap.GetVersionData;
+			getVersionDataFunction = GetVersionData;
 		}
-		getVersionDataState.RegFunction(getVersionDataName, ServerURLManagerWrap.getVersionDataFunction);
-		LuaInterface.LuaState getGameConfigDataState = L;
-		string getGameConfigDataName = "GetGameConfigData";
-		if ((ServerURLManagerWrap.getGameConfigDataFunction == null))
+		L.RegFunction("GetVersionData", getVersionDataFunction);
+		if (getGameConfigDataFunction == null)
 		{
-			ServerURLManagerWrap.getGameConfigDataFunction = ServerURLManagerWrap.GetGameConfigData;
+			getGameConfigDataFunction = GetGameConfigData;
 		}
-		getGameConfigDataState.RegFunction(getGameConfigDataName, ServerURLManagerWrap.getGameConfigDataFunction);
-		LuaInterface.LuaState getAgreementDataState = L;
-		string getAgreementDataName = "GetAgreementData";
-		if ((ServerURLManagerWrap.getAgreementDataFunction == null))
+		L.RegFunction("GetGameConfigData", getGameConfigDataFunction);
+		if (getAgreementDataFunction == null)
 		{
-			ServerURLManagerWrap.getAgreementDataFunction = ServerURLManagerWrap.GetAgreementData;
+			getAgreementDataFunction = GetAgreementData;
 		}
-		getAgreementDataState.RegFunction(getAgreementDataName, ServerURLManagerWrap.getAgreementDataFunction);
-		LuaInterface.LuaState getDataByUrlState = L;
-		string getDataByUrlName = "GetDataByUrl";
-		if ((ServerURLManagerWrap.getDataByUrlFunction == null))
+		L.RegFunction("GetAgreementData", getAgreementDataFunction);
+		if (getDataByUrlFunction == null)
 		{
-			ServerURLManagerWrap.getDataByUrlFunction = ServerURLManagerWrap.GetDataByUrl;
+			getDataByUrlFunction = GetDataByUrl;
 		}
-		getDataByUrlState.RegFunction(getDataByUrlName, ServerURLManagerWrap.getDataByUrlFunction);
-		LuaInterface.LuaState createState = L;
-		string createName = "New";
-		if ((ServerURLManagerWrap.createFunction == null))
+		L.RegFunction("GetDataByUrl", getDataByUrlFunction);
+		if (createFunction == null)
 		{
-			ServerURLManagerWrap.createFunction = ServerURLManagerWrap._CreateServerURLManager;
+			createFunction = _CreateServerURLManager;
 		}
-		createState.RegFunction(createName, ServerURLManagerWrap.createFunction);
-		LuaInterface.LuaState toStringState = L;
+		L.RegFunction("New", createFunction);
 		// The __tostring metamethod lets tostring() on a pushed manager instance go through
 		// ToLua's generic conversion.
-		string toStringName = "__tostring";
-		if ((ServerURLManagerWrap.toStringFunction == null))
+		if (toStringFunction == null)
 		{
-			ServerURLManagerWrap.toStringFunction = LuaInterface.ToLua.op_ToString;
+			toStringFunction = LuaInterface.ToLua.op_ToString;
 		}
-		toStringState.RegFunction(toStringName, ServerURLManagerWrap.toStringFunction);
+		L.RegFunction("__tostring", toStringFunction);
 		L.EndClass();
 	}
 	
@@ -147,7 +121,7 @@ public class ServerURLManagerWrap
 			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// The constructor only accepts zero arguments. Any other count raises a Lua error
 			// instead of silently ignoring the extras.
-			if ((count == 0))
+			if (count == 0)
 			{
 				ServerURLManager manager = new ServerURLManager();
 				LuaInterface.ToLua.PushObject(L, manager);
@@ -178,7 +152,7 @@ public class ServerURLManagerWrap
 			string url = ToLua.CheckString(L, 1);
 			// The Lua function is wrapped as a managed delegate that the manager can invoke later,
 			// after this call has already returned.
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 2)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 2);
 			ServerURLManager.GetURL(url, callback);
 			// Zero results are returned, because the data only reaches Lua through the callback.
 			return 0;
@@ -196,7 +170,7 @@ public class ServerURLManagerWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			string url = ToLua.CheckString(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 2)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 2);
 			ServerURLManager.GetURLPageContent(url, callback);
 			return 0;
 		}
@@ -214,7 +188,7 @@ public class ServerURLManagerWrap
 			// These fetchers take only the callback, so the endpoint is chosen inside
 			// ServerURLManager and cannot be supplied from Lua.
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetNoticeData(callback);
 			return 0;
 		}
@@ -230,7 +204,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetPaoMaDengData(callback);
 			return 0;
 		}
@@ -246,7 +220,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetContactData(callback);
 			return 0;
 		}
@@ -262,7 +236,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetHelpData(callback);
 			return 0;
 		}
@@ -278,7 +252,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetSeverListData(callback);
 			return 0;
 		}
@@ -294,7 +268,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetVersionData(callback);
 			return 0;
 		}
@@ -310,7 +284,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetGameConfigData(callback);
 			return 0;
 		}
@@ -326,7 +300,7 @@ public class ServerURLManagerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 1)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 1);
 			ServerURLManager.GetAgreementData(callback);
 			return 0;
 		}
@@ -345,7 +319,7 @@ public class ServerURLManagerWrap
 			// callback at index 2.
 			ToLua.CheckArgsCount(L, 2);
 			string url = ToLua.CheckString(L, 1);
-			Action<string> callback = ((Action<string>)(ToLua.CheckDelegate<Action<string>>(L, 2)));
+			Action<string> callback = (Action<string>)ToLua.CheckDelegate<Action<string>>(L, 2);
 			ServerURLManager.GetDataByUrl(url, callback);
 			return 0;
 		}
