@@ -30,10 +30,10 @@ public class Firebase_Analytics_ParameterWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Overloads are tried in order double, long, string, so a number that passes the
 			// double check never reaches the long branch.
-			if (num == 2 && TypeChecker.CheckTypes<double>(L, 2))
+			if (count == 2 && TypeChecker.CheckTypes<double>(L, 2))
 			{
 				string name = ToLua.CheckString(L, 1);
 				double value = LuaDLL.lua_tonumber(L, 2);
@@ -41,20 +41,20 @@ public class Firebase_Analytics_ParameterWrap
 				ToLua.PushSealed(L, obj);
 				return 1;
 			}
-			if (num == 2 && TypeChecker.CheckTypes<long>(L, 2))
+			if (count == 2 && TypeChecker.CheckTypes<long>(L, 2))
 			{
-				string name2 = ToLua.CheckString(L, 1);
-				long value2 = LuaDLL.tolua_toint64(L, 2);
-				Parameter obj2 = new Parameter(name2, value2);
-				ToLua.PushSealed(L, obj2);
+				string name = ToLua.CheckString(L, 1);
+				long value = LuaDLL.tolua_toint64(L, 2);
+				Parameter obj = new Parameter(name, value);
+				ToLua.PushSealed(L, obj);
 				return 1;
 			}
-			if (num == 2 && TypeChecker.CheckTypes<string>(L, 2))
+			if (count == 2 && TypeChecker.CheckTypes<string>(L, 2))
 			{
-				string name3 = ToLua.CheckString(L, 1);
-				string value3 = ToLua.ToString(L, 2);
-				Parameter obj3 = new Parameter(name3, value3);
-				ToLua.PushSealed(L, obj3);
+				string name = ToLua.CheckString(L, 1);
+				string value = ToLua.ToString(L, 2);
+				Parameter obj = new Parameter(name, value);
+				ToLua.PushSealed(L, obj);
 				return 1;
 			}
 			// Any other argument count or value type ends here, reported to Lua as an error.

@@ -64,20 +64,20 @@ public class GameData_LanguageConfigWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// With one argument the second parameter is passed as an empty string; any count other
 			// than 1 or 2 raises an error.
-			if (num == 1)
+			if (count == 1)
 			{
 				string json = ToLua.CheckString(L, 1);
 				GameData<LanguageConfig>.LoadFromText(json, string.Empty);
 				return 0;
 			}
-			if (num == 2)
+			if (count == 2)
 			{
-				string json2 = ToLua.CheckString(L, 1);
+				string json = ToLua.CheckString(L, 1);
 				string localText = ToLua.CheckString(L, 2);
-				GameData<LanguageConfig>.LoadFromText(json2, localText);
+				GameData<LanguageConfig>.LoadFromText(json, localText);
 				return 0;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: GameData<LanguageConfig>.LoadFromText");
@@ -109,9 +109,9 @@ public class GameData_LanguageConfigWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// With no arguments an empty string is passed in place of the local JSON.
-			if (num == 0)
+			if (count == 0)
 			{
 				Dictionary<int, LanguageConfig> obj = GameData<LanguageConfig>.ParseDataFromFile(string.Empty);
 				// The parsed dictionary is handed to Lua as a userdata reference, not converted to
@@ -119,11 +119,11 @@ public class GameData_LanguageConfigWrap
 				ToLua.PushSealed(L, obj);
 				return 1;
 			}
-			if (num == 1)
+			if (count == 1)
 			{
 				string localJson = ToLua.CheckString(L, 1);
-				Dictionary<int, LanguageConfig> obj2 = GameData<LanguageConfig>.ParseDataFromFile(localJson);
-				ToLua.PushSealed(L, obj2);
+				Dictionary<int, LanguageConfig> obj = GameData<LanguageConfig>.ParseDataFromFile(localJson);
+				ToLua.PushSealed(L, obj);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: GameData<LanguageConfig>.ParseDataFromFile");
@@ -140,20 +140,20 @@ public class GameData_LanguageConfigWrap
 		try
 		{
 			// The one-argument form supplies an empty second string, matching LoadFromText.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 1)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 1)
 			{
 				string json = ToLua.CheckString(L, 1);
 				Dictionary<int, LanguageConfig> obj = GameData<LanguageConfig>.ParseDataFromText(json, string.Empty);
 				ToLua.PushSealed(L, obj);
 				return 1;
 			}
-			if (num == 2)
+			if (count == 2)
 			{
-				string json2 = ToLua.CheckString(L, 1);
+				string json = ToLua.CheckString(L, 1);
 				string localText = ToLua.CheckString(L, 2);
-				Dictionary<int, LanguageConfig> obj2 = GameData<LanguageConfig>.ParseDataFromText(json2, localText);
-				ToLua.PushSealed(L, obj2);
+				Dictionary<int, LanguageConfig> obj = GameData<LanguageConfig>.ParseDataFromText(json, localText);
+				ToLua.PushSealed(L, obj);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: GameData<LanguageConfig>.ParseDataFromText");

@@ -64,20 +64,20 @@ public class GameData_LocalizationConfigWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// One argument means the second string is passed as empty; a count of 0 or 3 and above
 			// is an error.
-			if (num == 1)
+			if (count == 1)
 			{
 				string json = ToLua.CheckString(L, 1);
 				GameData<LocalizationConfig>.LoadFromText(json, string.Empty);
 				return 0;
 			}
-			if (num == 2)
+			if (count == 2)
 			{
-				string json2 = ToLua.CheckString(L, 1);
+				string json = ToLua.CheckString(L, 1);
 				string localText = ToLua.CheckString(L, 2);
-				GameData<LocalizationConfig>.LoadFromText(json2, localText);
+				GameData<LocalizationConfig>.LoadFromText(json, localText);
 				return 0;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: GameData<LocalizationConfig>.LoadFromText");
@@ -109,20 +109,20 @@ public class GameData_LocalizationConfigWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// With no arguments an empty string is passed for the local JSON.
-			if (num == 0)
+			if (count == 0)
 			{
 				Dictionary<int, LocalizationConfig> obj = GameData<LocalizationConfig>.ParseDataFromFile(string.Empty);
 				ToLua.PushSealed(L, obj);
 				// The returned dictionary stays a C# object in Lua, not a table copy.
 				return 1;
 			}
-			if (num == 1)
+			if (count == 1)
 			{
 				string localJson = ToLua.CheckString(L, 1);
-				Dictionary<int, LocalizationConfig> obj2 = GameData<LocalizationConfig>.ParseDataFromFile(localJson);
-				ToLua.PushSealed(L, obj2);
+				Dictionary<int, LocalizationConfig> obj = GameData<LocalizationConfig>.ParseDataFromFile(localJson);
+				ToLua.PushSealed(L, obj);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: GameData<LocalizationConfig>.ParseDataFromFile");
@@ -138,21 +138,21 @@ public class GameData_LocalizationConfigWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// With one argument the local text is passed as empty, the same as LoadFromText.
-			if (num == 1)
+			if (count == 1)
 			{
 				string json = ToLua.CheckString(L, 1);
 				Dictionary<int, LocalizationConfig> obj = GameData<LocalizationConfig>.ParseDataFromText(json, string.Empty);
 				ToLua.PushSealed(L, obj);
 				return 1;
 			}
-			if (num == 2)
+			if (count == 2)
 			{
-				string json2 = ToLua.CheckString(L, 1);
+				string json = ToLua.CheckString(L, 1);
 				string localText = ToLua.CheckString(L, 2);
-				Dictionary<int, LocalizationConfig> obj2 = GameData<LocalizationConfig>.ParseDataFromText(json2, localText);
-				ToLua.PushSealed(L, obj2);
+				Dictionary<int, LocalizationConfig> obj = GameData<LocalizationConfig>.ParseDataFromText(json, localText);
+				ToLua.PushSealed(L, obj);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: GameData<LocalizationConfig>.ParseDataFromText");

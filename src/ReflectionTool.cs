@@ -27,29 +27,29 @@ public class ReflectionTool {
         return Match(instance.GetType().GetMethods(Instance), functionName, ref pars, instance.GetType()).Invoke(instance, pars);
     }
 
-    public static object GetStaticFieldValue(Type type, string filedName) {
-        return Field(type, filedName, Static).GetValue(null);
+    public static object GetStaticFieldValue(Type type, string fieldName) {
+        return Field(type, fieldName, Static).GetValue(null);
     }
 
-    public static object GetStaticFieldValue(string typeName, string filedName) {
-        return GetStaticFieldValue(GetType(typeName), filedName);
+    public static object GetStaticFieldValue(string typeName, string fieldName) {
+        return GetStaticFieldValue(GetType(typeName), fieldName);
     }
 
-    public static void SetStaticFieldValue(Type type, string filedName, object value) {
-        FieldInfo f = Field(type, filedName, Static);
+    public static void SetStaticFieldValue(Type type, string fieldName, object value) {
+        FieldInfo f = Field(type, fieldName, Static);
         f.SetValue(null, Convert(value, f.FieldType));
     }
 
-    public static void SetStaticFieldValue(string typeName, string filedName, object value) {
-        SetStaticFieldValue(GetType(typeName), filedName, value);
+    public static void SetStaticFieldValue(string typeName, string fieldName, object value) {
+        SetStaticFieldValue(GetType(typeName), fieldName, value);
     }
 
-    public static object GetInstanceFieldValue(object instance, string filedName) {
-        return Field(instance.GetType(), filedName, Instance).GetValue(instance);
+    public static object GetInstanceFieldValue(object instance, string fieldName) {
+        return Field(instance.GetType(), fieldName, Instance).GetValue(instance);
     }
 
-    public static void SetInstanceFieldValue(object instance, string filedName, object value) {
-        FieldInfo f = Field(instance.GetType(), filedName, Instance);
+    public static void SetInstanceFieldValue(object instance, string fieldName, object value) {
+        FieldInfo f = Field(instance.GetType(), fieldName, Instance);
         f.SetValue(instance, Convert(value, f.FieldType));
     }
 

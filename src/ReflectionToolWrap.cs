@@ -44,10 +44,10 @@ public class ReflectionToolWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Any argument count other than zero raises a Lua error instead of ignoring the
 			// extras.
-			if (num == 0)
+			if (count == 0)
 			{
 				ReflectionTool o = new ReflectionTool();
 				ToLua.PushObject(L, o);
@@ -95,14 +95,14 @@ public class ReflectionToolWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			Type type;
 			string functionName;
 			object[] pars;
 			// The overload is picked by argument count and stack types: a Type object first,
 			// otherwise a type-name string. Any other combination, or a count other than three,
 			// reaches the throw below.
-			if (num == 3 && TypeChecker.CheckTypes<Type, string, object[]>(L, 1))
+			if (count == 3 && TypeChecker.CheckTypes<Type, string, object[]>(L, 1))
 			{
 				// The To readers are used instead of the Check readers because CheckTypes has
 				// already matched every slot.
@@ -113,13 +113,13 @@ public class ReflectionToolWrap
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<string, string, object[]>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<string, string, object[]>(L, 1))
 			{
 				string typeName = ToLua.ToString(L, 1);
 				functionName = ToLua.ToString(L, 2);
 				pars = ToLua.ToObjectArray(L, 3);
-				object o2 = ReflectionTool.CallStaticFunction(typeName, functionName, pars);
-				ToLua.Push(L, o2);
+				object o = ReflectionTool.CallStaticFunction(typeName, functionName, pars);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -163,25 +163,25 @@ public class ReflectionToolWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			Type type;
-			string filedName;
+			string fieldName;
 			// Same dispatch as CallStaticFunction, but with two arguments: a Type or type-name
 			// string, then the field name.
-			if (num == 2 && TypeChecker.CheckTypes<Type, string>(L, 1))
+			if (count == 2 && TypeChecker.CheckTypes<Type, string>(L, 1))
 			{
 				type = (Type)ToLua.ToObject(L, 1);
-				filedName = ToLua.ToString(L, 2);
-				object o = ReflectionTool.GetStaticFieldValue(type, filedName);
+				fieldName = ToLua.ToString(L, 2);
+				object o = ReflectionTool.GetStaticFieldValue(type, fieldName);
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<string, string>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<string, string>(L, 1))
 			{
 				string typeName = ToLua.ToString(L, 1);
-				filedName = ToLua.ToString(L, 2);
-				object o2 = ReflectionTool.GetStaticFieldValue(typeName, filedName);
-				ToLua.Push(L, o2);
+				fieldName = ToLua.ToString(L, 2);
+				object o = ReflectionTool.GetStaticFieldValue(typeName, fieldName);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -202,27 +202,27 @@ public class ReflectionToolWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			Type type;
-			string filedName;
+			string fieldName;
 			object value;
 			// The value slot is typed object, so any Lua value passes this check. Only the first
 			// two slots actually narrow the match.
-			if (num == 3 && TypeChecker.CheckTypes<Type, string, object>(L, 1))
+			if (count == 3 && TypeChecker.CheckTypes<Type, string, object>(L, 1))
 			{
 				type = (Type)ToLua.ToObject(L, 1);
-				filedName = ToLua.ToString(L, 2);
+				fieldName = ToLua.ToString(L, 2);
 				value = ToLua.ToVarObject(L, 3);
-				ReflectionTool.SetStaticFieldValue(type, filedName, value);
+				ReflectionTool.SetStaticFieldValue(type, fieldName, value);
 				// A setter pushes nothing, so it reports zero results.
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<string, string, object>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<string, string, object>(L, 1))
 			{
 				string typeName = ToLua.ToString(L, 1);
-				filedName = ToLua.ToString(L, 2);
+				fieldName = ToLua.ToString(L, 2);
 				value = ToLua.ToVarObject(L, 3);
-				ReflectionTool.SetStaticFieldValue(typeName, filedName, value);
+				ReflectionTool.SetStaticFieldValue(typeName, fieldName, value);
 				result = 0;
 			}
 			else
@@ -245,8 +245,8 @@ public class ReflectionToolWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			object instance = ToLua.ToVarObject(L, 1);
-			string filedName = ToLua.CheckString(L, 2);
-			object o = ReflectionTool.GetInstanceFieldValue(instance, filedName);
+			string fieldName = ToLua.CheckString(L, 2);
+			object o = ReflectionTool.GetInstanceFieldValue(instance, fieldName);
 			ToLua.Push(L, o);
 			result = 1;
 		}
@@ -265,9 +265,9 @@ public class ReflectionToolWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			object instance = ToLua.ToVarObject(L, 1);
-			string filedName = ToLua.CheckString(L, 2);
+			string fieldName = ToLua.CheckString(L, 2);
 			object value = ToLua.ToVarObject(L, 3);
-			ReflectionTool.SetInstanceFieldValue(instance, filedName, value);
+			ReflectionTool.SetInstanceFieldValue(instance, fieldName, value);
 			result = 0;
 		}
 		catch (Exception exception)
@@ -283,11 +283,11 @@ public class ReflectionToolWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			Type type;
 			string propertyName;
 			// Same Type-or-name dispatch as the static field accessors.
-			if (num == 2 && TypeChecker.CheckTypes<Type, string>(L, 1))
+			if (count == 2 && TypeChecker.CheckTypes<Type, string>(L, 1))
 			{
 				type = (Type)ToLua.ToObject(L, 1);
 				propertyName = ToLua.ToString(L, 2);
@@ -295,12 +295,12 @@ public class ReflectionToolWrap
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<string, string>(L, 1))
+			else if (count == 2 && TypeChecker.CheckTypes<string, string>(L, 1))
 			{
 				string typeName = ToLua.ToString(L, 1);
 				propertyName = ToLua.ToString(L, 2);
-				object o2 = ReflectionTool.GetStaticPropertyValue(typeName, propertyName);
-				ToLua.Push(L, o2);
+				object o = ReflectionTool.GetStaticPropertyValue(typeName, propertyName);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else
@@ -321,11 +321,11 @@ public class ReflectionToolWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			Type type;
 			string propertyName;
 			object value;
-			if (num == 3 && TypeChecker.CheckTypes<Type, string, object>(L, 1))
+			if (count == 3 && TypeChecker.CheckTypes<Type, string, object>(L, 1))
 			{
 				type = (Type)ToLua.ToObject(L, 1);
 				propertyName = ToLua.ToString(L, 2);
@@ -333,7 +333,7 @@ public class ReflectionToolWrap
 				ReflectionTool.SetStaticPropertyValue(type, propertyName, value);
 				result = 0;
 			}
-			else if (num == 3 && TypeChecker.CheckTypes<string, string, object>(L, 1))
+			else if (count == 3 && TypeChecker.CheckTypes<string, string, object>(L, 1))
 			{
 				string typeName = ToLua.ToString(L, 1);
 				propertyName = ToLua.ToString(L, 2);

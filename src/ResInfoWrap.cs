@@ -28,10 +28,10 @@ public class ResInfoWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the argument-less form exists. Fields are filled in afterwards through the
 			// setters.
-			if (num == 0)
+			if (count == 0)
 			{
 				ResInfo o = new ResInfo();
 				ToLua.PushObject(L, o);
