@@ -41,8 +41,7 @@ public class LocalizationConfig : GameData<LocalizationConfig>
     {
         if (dataMap.ContainsKey(id))
         {
-            string font = dataMap[id].Font;
-            return font;
+            return dataMap[id].Font;
         }
 
         string err = string.Format("LocalizationConfig.GetName:获取id{0}的名称失败", id);

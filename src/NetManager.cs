@@ -32,10 +32,8 @@ public class NetManager
         m_TCPClientWorker = new TCPClientWorker(m_MahjongSocketMsgTool);
         // Both callbacks go through ThreadCommunicationEventServer instead of being invoked
         // directly by the worker.
-        Action onDisconnect = ()=>{ ThreadCommunicationEventServer.DoAction(networkDisconnectedAction);};
-        m_TCPClientWorker.OnNetworkDisconnected = onDisconnect;
-        Action<bool> onConnect = (bool result) => { ThreadCommunicationEventServer.DoAction(connectedAction, result); };
-        m_TCPClientWorker.AsyncConnect(ip, port, onConnect);
+        m_TCPClientWorker.OnNetworkDisconnected = ()=>{ ThreadCommunicationEventServer.DoAction(networkDisconnectedAction);};
+        m_TCPClientWorker.AsyncConnect(ip, port, (bool result) => { ThreadCommunicationEventServer.DoAction(connectedAction, result); });
         // Dispatch polls only managers in this list, each once, so a reconnect does not list it
         // again. Disconnect and CloseAll remove them.
         if (!m_ListNetManager.Contains(this)) m_ListNetManager.Add(this);
@@ -134,28 +132,28 @@ public class NetManager
                 }
 
                 m_MahjongSocketMsgTool.Decrypt(ref recvBuff,recvBuff.Length);//解密放在这里执行以便处理该NetManager类派生子类需要的加密处理逻辑。
-                var headBytes = new TCP_Head();
-                headBytes.UnPack(recvBuff);
+                var head = new TCP_Head();
+                head.UnPack(recvBuff);
                 // The body is everything after MsgHeadLength. wPacketSize is then overwritten with
                 // the body length, so handlers see the body size, not the total.
                 var bodysize = recvBuff.Length - m_MahjongSocketMsgTool.MsgHeadLength;
                 byte[] packData = new byte[bodysize];
 
                 Array.Copy(recvBuff, m_MahjongSocketMsgTool.MsgHeadLength, packData, 0, bodysize);
-                headBytes.TCPInfo.wPacketSize = (ushort) bodysize;
+                head.TCPInfo.wPacketSize = (ushort) bodysize;
 
-                TCP_Buffer TCP_Data = new TCP_Buffer();
-                TCP_Data.Head = headBytes;
-                TCP_Data.cbBuffer = packData;
+                TCP_Buffer buffer = new TCP_Buffer();
+                buffer.Head = head;
+                buffer.cbBuffer = packData;
                 // Ping replies are handled here and never forwarded to Lua.
-                if(TCP_Data.Head.CommandInfo.main_id == (int)GAME_SERVER_CMD.MAIN_CMD.MDM_KN_COMMAND && 
-                    TCP_Data.Head.CommandInfo.sub_id == (int)GAME_SERVER_CMD.MDM_KN_COMMAND.SUB_KN_PING_TIME)
+                if(buffer.Head.CommandInfo.main_id == (int)GAME_SERVER_CMD.MAIN_CMD.MDM_KN_COMMAND && 
+                    buffer.Head.CommandInfo.sub_id == (int)GAME_SERVER_CMD.MDM_KN_COMMAND.SUB_KN_PING_TIME)
                 {
-                    netMng.DealPingFromServer(TCP_Data);
+                    netMng.DealPingFromServer(buffer);
                 }
                 else
                 {
-                    LuaManager.DispatchSocketMsg(netMng, TCP_Data);
+                    LuaManager.DispatchSocketMsg(netMng, buffer);
                 }
             }
         }
@@ -200,8 +198,7 @@ public class NetManager
         // Half the round trip, using integer division after the cast: 121.7 ms elapsed becomes 121
         // and shows 60.
         long pingNum = (long)timeSpan.TotalMilliseconds / 2;
-        Action onShowPing = ()=>SingletonGameObject<UIWindowPing>.Instance.ShowPing(pingNum);
-        ThreadCommunicationEventServer.DoAction(onShowPing);
+        ThreadCommunicationEventServer.DoAction(()=>SingletonGameObject<UIWindowPing>.Instance.ShowPing(pingNum));
     }
 
     public void SetHeartBeatTimeOutAction(Action<bool> heartBeatTimeOutAction)

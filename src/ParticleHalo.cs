@@ -42,10 +42,10 @@ public class ParticleHalo : MonoBehaviour {
         for (int i = 0; i < par.main.maxParticles; i++)
         {
             float fAvgMax = Random.Range(1f,1.25f);
-            float AvgMin = Random.Range(0.83333333333f,1f);
-            // Bounds span 0.5 to 0.6 low and 0.5 to 0.6 high (0.4×1.25, 0.6×0.8333), keeping radii
+            float fAvgMin = Random.Range(0.83333333333f,1f);
+            // Bounds span 0.4 to 0.5 low and 0.5 to 0.6 high (0.4×1.25, 0.6×0.8333), keeping radii
             // within 0.4 to 0.6.
-            haloRadius[i] = Random.Range(m_MinRadius * fAvgMax, m_MaxRadius * AvgMin);//向半径范围内随机生成圆环半径
+            haloRadius[i] = Random.Range(m_MinRadius * fAvgMax, m_MaxRadius * fAvgMin);//向半径范围内随机生成圆环半径
             haloAngle[i] = Random.Range(0f, 360f) * Mathf.Deg2Rad;//随机生成出现角度
             arrPar[i].position = new Vector3(haloRadius[i] * Mathf.Cos(haloAngle[i]), haloRadius[i] * Mathf.Sin(haloAngle[i]), 0);
         }

@@ -14,7 +14,7 @@ using System.Runtime.InteropServices;
 	    {
 	        // Sequential layout with Pack = 1 and two UInt16 fields gives 4 bytes. This must equal
 	        // what Pack writes.
-	        get { return (int) Marshal.SizeOf(typeof (TCP_Command)); }
+	        get { return Marshal.SizeOf(typeof (TCP_Command)); }
 	    }
 
         public void Pack(ref BufferWriter writer)
