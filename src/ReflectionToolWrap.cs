@@ -41,7 +41,6 @@ public class ReflectionToolWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateReflectionTool(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -51,26 +50,24 @@ public class ReflectionToolWrap
 			{
 				ReflectionTool o = new ReflectionTool();
 				ToLua.PushObject(L, o);
-				result = 1;
+				return 1;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: ReflectionTool.New");
+				return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: ReflectionTool.New");
 			}
 		}
 		catch (Exception exception)
 		{
 			// Every C# exception is turned into a Lua error here, so none crosses back into native
 			// Lua code.
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int CreateInstance(IntPtr L)
 	{
-		int result;
 		try
 		{
 			// Takes exactly two arguments: a type-name string and an array of constructor
@@ -80,19 +77,17 @@ public class ReflectionToolWrap
 			object[] pars = ToLua.CheckObjectArray(L, 2);
 			object o = ReflectionTool.CreateInstance(typeName, pars);
 			ToLua.Push(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int CallStaticFunction(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -111,7 +106,7 @@ public class ReflectionToolWrap
 				pars = ToLua.ToObjectArray(L, 3);
 				object o = ReflectionTool.CallStaticFunction(type, functionName, pars);
 				ToLua.Push(L, o);
-				result = 1;
+				return 1;
 			}
 			else if (count == 3 && TypeChecker.CheckTypes<string, string, object[]>(L, 1))
 			{
@@ -120,24 +115,22 @@ public class ReflectionToolWrap
 				pars = ToLua.ToObjectArray(L, 3);
 				object o = ReflectionTool.CallStaticFunction(typeName, functionName, pars);
 				ToLua.Push(L, o);
-				result = 1;
+				return 1;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.CallStaticFunction");
+				return LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.CallStaticFunction");
 			}
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int CallInstanceFunction(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
@@ -148,19 +141,17 @@ public class ReflectionToolWrap
 			object[] pars = ToLua.CheckObjectArray(L, 3);
 			object o = ReflectionTool.CallInstanceFunction(instance, functionName, pars);
 			ToLua.Push(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetStaticFieldValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -174,7 +165,7 @@ public class ReflectionToolWrap
 				fieldName = ToLua.ToString(L, 2);
 				object o = ReflectionTool.GetStaticFieldValue(type, fieldName);
 				ToLua.Push(L, o);
-				result = 1;
+				return 1;
 			}
 			else if (count == 2 && TypeChecker.CheckTypes<string, string>(L, 1))
 			{
@@ -182,24 +173,22 @@ public class ReflectionToolWrap
 				fieldName = ToLua.ToString(L, 2);
 				object o = ReflectionTool.GetStaticFieldValue(typeName, fieldName);
 				ToLua.Push(L, o);
-				result = 1;
+				return 1;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.GetStaticFieldValue");
+				return LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.GetStaticFieldValue");
 			}
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int SetStaticFieldValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -215,7 +204,7 @@ public class ReflectionToolWrap
 				value = ToLua.ToVarObject(L, 3);
 				ReflectionTool.SetStaticFieldValue(type, fieldName, value);
 				// A setter pushes nothing, so it reports zero results.
-				result = 0;
+				return 0;
 			}
 			else if (count == 3 && TypeChecker.CheckTypes<string, string, object>(L, 1))
 			{
@@ -223,24 +212,22 @@ public class ReflectionToolWrap
 				fieldName = ToLua.ToString(L, 2);
 				value = ToLua.ToVarObject(L, 3);
 				ReflectionTool.SetStaticFieldValue(typeName, fieldName, value);
-				result = 0;
+				return 0;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.SetStaticFieldValue");
+				return LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.SetStaticFieldValue");
 			}
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetInstanceFieldValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
@@ -248,19 +235,17 @@ public class ReflectionToolWrap
 			string fieldName = ToLua.CheckString(L, 2);
 			object o = ReflectionTool.GetInstanceFieldValue(instance, fieldName);
 			ToLua.Push(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int SetInstanceFieldValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
@@ -268,19 +253,17 @@ public class ReflectionToolWrap
 			string fieldName = ToLua.CheckString(L, 2);
 			object value = ToLua.ToVarObject(L, 3);
 			ReflectionTool.SetInstanceFieldValue(instance, fieldName, value);
-			result = 0;
+			return 0;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetStaticPropertyValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -293,7 +276,7 @@ public class ReflectionToolWrap
 				propertyName = ToLua.ToString(L, 2);
 				object o = ReflectionTool.GetStaticPropertyValue(type, propertyName);
 				ToLua.Push(L, o);
-				result = 1;
+				return 1;
 			}
 			else if (count == 2 && TypeChecker.CheckTypes<string, string>(L, 1))
 			{
@@ -301,24 +284,22 @@ public class ReflectionToolWrap
 				propertyName = ToLua.ToString(L, 2);
 				object o = ReflectionTool.GetStaticPropertyValue(typeName, propertyName);
 				ToLua.Push(L, o);
-				result = 1;
+				return 1;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.GetStaticPropertyValue");
+				return LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.GetStaticPropertyValue");
 			}
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int SetStaticPropertyValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -331,7 +312,7 @@ public class ReflectionToolWrap
 				propertyName = ToLua.ToString(L, 2);
 				value = ToLua.ToVarObject(L, 3);
 				ReflectionTool.SetStaticPropertyValue(type, propertyName, value);
-				result = 0;
+				return 0;
 			}
 			else if (count == 3 && TypeChecker.CheckTypes<string, string, object>(L, 1))
 			{
@@ -339,24 +320,22 @@ public class ReflectionToolWrap
 				propertyName = ToLua.ToString(L, 2);
 				value = ToLua.ToVarObject(L, 3);
 				ReflectionTool.SetStaticPropertyValue(typeName, propertyName, value);
-				result = 0;
+				return 0;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.SetStaticPropertyValue");
+				return LuaDLL.luaL_throw(L, "invalid arguments to method: ReflectionTool.SetStaticPropertyValue");
 			}
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetInstancePropertyValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
@@ -364,19 +343,17 @@ public class ReflectionToolWrap
 			string propertyName = ToLua.CheckString(L, 2);
 			object o = ReflectionTool.GetInstancePropertyValue(instance, propertyName);
 			ToLua.Push(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int SetInstancePropertyValue(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 3);
@@ -384,19 +361,17 @@ public class ReflectionToolWrap
 			string propertyName = ToLua.CheckString(L, 2);
 			object value = ToLua.ToVarObject(L, 3);
 			ReflectionTool.SetInstancePropertyValue(instance, propertyName, value);
-			result = 0;
+			return 0;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetEventInfo(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
@@ -406,19 +381,17 @@ public class ReflectionToolWrap
 			string eventName = ToLua.CheckString(L, 2);
 			EventInfo o = ReflectionTool.GetEventInfo(t, eventName);
 			ToLua.PushObject(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetInstanceEventInfo(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
@@ -426,19 +399,17 @@ public class ReflectionToolWrap
 			string eventName = ToLua.CheckString(L, 2);
 			EventInfo o = ReflectionTool.GetInstanceEventInfo(t, eventName);
 			ToLua.PushObject(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetStaticEventInfo(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
@@ -446,19 +417,17 @@ public class ReflectionToolWrap
 			string eventName = ToLua.CheckString(L, 2);
 			EventInfo o = ReflectionTool.GetStaticEventInfo(t, eventName);
 			ToLua.PushObject(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetMethodInfo(IntPtr L)
 	{
-		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
@@ -468,12 +437,11 @@ public class ReflectionToolWrap
 			string methodName = ToLua.CheckString(L, 2);
 			MethodInfo o = ReflectionTool.GetMethodInfo(t, methodName);
 			ToLua.PushObject(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 }

@@ -25,7 +25,6 @@ public class ResInfoWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateResInfo(IntPtr L)
 	{
-		int result;
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
@@ -35,18 +34,17 @@ public class ResInfoWrap
 			{
 				ResInfo o = new ResInfo();
 				ToLua.PushObject(L, o);
-				result = 1;
+				return 1;
 			}
 			else
 			{
-				result = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: ResInfo.New");
+				return LuaDLL.luaL_throw(L, "invalid arguments to ctor method: ResInfo.New");
 			}
 		}
 		catch (Exception exception)
 		{
-			result = LuaDLL.toluaL_exception(L, exception);
+			return LuaDLL.toluaL_exception(L, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -78,8 +76,8 @@ public class ResInfoWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			ResInfo resInfo = (ResInfo)obj;
-			string resMD = resInfo.resMD5;
-			LuaDLL.lua_pushstring(L, resMD);
+			string resMD5 = resInfo.resMD5;
+			LuaDLL.lua_pushstring(L, resMD5);
 			return 1;
 		}
 		catch (Exception e)
@@ -168,8 +166,8 @@ public class ResInfoWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			ResInfo resInfo = (ResInfo)obj;
-			string resMD = ToLua.CheckString(L, 2);
-			resInfo.resMD5 = resMD;
+			string resMD5 = ToLua.CheckString(L, 2);
+			resInfo.resMD5 = resMD5;
 			return 0;
 		}
 		catch (Exception e)
